@@ -1,0 +1,47 @@
+using Microsoft.Xna.Framework;
+
+namespace Diggers
+{
+    static class ItemFactory
+    {
+        public static Body CreateItem(int item, Vector2 position, int teamId, int playerId, bool facingLeft)
+        {
+            Body body = null;
+            if(item == (int)Item.Types.Rope)
+            {
+                body = new Rope(position);
+
+            }
+            else if(item == (int)Item.Types.Drill)
+            {
+                body = new Drill(position);
+            }
+            else if(item == (int)Item.Types.SpikeTrap)
+            {
+                body = new SpikeTrap(position, teamId, playerId);
+            }
+            else if (item == (int)Item.Types.MetalWall)
+            {
+                body = new MetalWall(position, teamId, playerId);
+            }
+            else if(item == (int)Item.Types.ArrowTrap)
+            {
+                body = new ArrowTrap(position, teamId, playerId, facingLeft);
+            }
+            else if(item == (int)Item.Types.BatTrap)
+            {
+                body = new BatTrap(position, teamId, playerId);
+            }
+            else if(item == (int)Item.Types.AleTrap)
+            {
+                body = new AleTrap(position, teamId, playerId);
+            }
+            else if(item == (int)Item.Types.PitTrap)
+            {
+                body = new PitTrap(position, teamId, playerId);
+            }
+
+            return body;
+        }
+    }
+}
