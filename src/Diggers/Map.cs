@@ -58,7 +58,7 @@ namespace Diggers
 
             bool isFirstRow = true;
 
-            int depth = (gameOptions.GameSize == GameOptions.GameSizes.Small) ? 2 : (gameOptions.GameSize == GameOptions.GameSizes.Medium) ? 3 : 4;
+            int depth = (gameOptions.GameSize == GameOptions.GameSizes.Cramped) ? 2 : (gameOptions.GameSize == GameOptions.GameSizes.Medium) ? 3 : 4;
             TileColumnCount = depth * 8;
 
             for (int column = 0; column < 8; column++)
@@ -80,7 +80,7 @@ namespace Diggers
 
                     TerrainPiece current = new TerrainPiece(rand, column, row, gameMode);
                     pieceColumn.Add(current);
-                    if (gameMode == GameOptions.GameModes.Classic || gameMode == GameOptions.GameModes.Sandbox)
+                    if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                     {
                         Treasures.AddRange(current.Treasures);
                     }
@@ -165,7 +165,7 @@ namespace Diggers
                         {
                             int gradient = (c / 8);
                             Pair<int, int> tilePosition = nearbyOpenTiles[rand.Next(nearbyOpenTiles.Count)];
-                            if (gameMode == GameOptions.GameModes.Classic || gameMode == GameOptions.GameModes.Sandbox)
+                            if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                             {
                                 Treasures.Add(new Treasure(nearbyOpenTiles.Count * 8 * (gradient + 1), new Vector2(tilePosition.X * Game1.TileSize + Game1.TileSize / 2,
                                 tilePosition.Y * Game1.TileSize + Game1.TileSize / 2)));
@@ -196,7 +196,7 @@ namespace Diggers
 
                             }
 
-                            if (gameMode == GameOptions.GameModes.Classic || gameMode == GameOptions.GameModes.Sandbox)
+                            if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                             {
                                 for (int i = 12; i < nearbyOpenTiles.Count; i += 12) // Add extra treasure to avoid potential dead ends.
                                 {

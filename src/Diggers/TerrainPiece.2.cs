@@ -30,7 +30,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, Dug, Dirt6 });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(20, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -48,7 +48,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, NotExist, Dug });
                         Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dirt6, Dug, Dug, Dirt6 });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(6, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -66,7 +66,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { NotExist, NotExist, Dirt6, Dug, Dug, Dirt6, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -84,7 +84,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, Dirt6, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(4, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -102,7 +102,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, Dug, Dirt6, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dirt6 });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(2, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -120,7 +120,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dirt6, Dug, Dug, NotExist });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(5, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -138,7 +138,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -157,7 +157,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dirt6, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(2, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -175,7 +175,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dirt6, NotExist, NotExist, NotExist, NotExist });
                         Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(4, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -193,7 +193,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(10, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -211,7 +211,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, NotExist, NotExist, Dirt6, NotExist });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dug, NotExist });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(3, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -229,7 +229,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, NotExist, Dug, NotExist, Dirt6 });
                         Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(7, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -247,7 +247,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, Dirt6, Dirt6, Dug, Dug });
                         Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, Dug, Dug, Dug, Dirt6 });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(7, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -265,7 +265,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dirt6 });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -283,7 +283,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
                         Dirt.Add(new List<int>() { Dug, Dirt6, NotExist, NotExist, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(13, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -301,7 +301,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dirt6 });
                         Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(5, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -319,7 +319,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, NotExist, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dirt6, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -337,7 +337,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dirt6, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -355,7 +355,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, NotExist, NotExist, NotExist });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(16, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -373,7 +373,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -391,7 +391,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -409,7 +409,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(3, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -427,7 +427,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, NotExist, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -445,7 +445,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -463,7 +463,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -481,7 +481,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(1, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -499,7 +499,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -517,7 +517,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -535,7 +535,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dirt6, Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dirt6 });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(18, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -553,7 +553,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -571,7 +571,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, NotExist, NotExist });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, NotExist, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -589,7 +589,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, NotExist, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -607,7 +607,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -625,7 +625,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, NotExist, NotExist });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dirt6 });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(6, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -643,7 +643,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(15, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -661,7 +661,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { NotExist, NotExist, Dug, Dug, Dug, Dug, NotExist, NotExist });
                         Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dirt6, Dug, Dug, NotExist });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(2, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -679,7 +679,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(18, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -697,7 +697,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, NotExist, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(28, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -715,7 +715,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
                         Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(14, pieceRowOffset, pieceColumnOffset, random);
                         }
@@ -733,7 +733,7 @@ namespace Diggers
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
                         Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
 
-                        if (gameMode == GameOptions.GameModes.Level || gameMode == GameOptions.GameModes.Sandbox)
+                        if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
                             FillWithGold(8, pieceRowOffset, pieceColumnOffset, random);
                         }

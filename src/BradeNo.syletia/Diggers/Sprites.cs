@@ -214,19 +214,19 @@ namespace Diggers
 
             DrawBorderedText(spriteBatch, font, "Select a special ability", position, 0.75f);
             position.Y += 40;
-            spriteBatch.Draw(sprites[(int)SpriteManager.Sprites.WarriorPowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
+            spriteBatch.Draw(sprites[(int)Game1.SpriteNames.WarriorPowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
             DrawBorderedText(spriteBatch, font, "      Warrior: Parry attacks, more health", position, 0.6f);
 
             position.Y += 40;
-            spriteBatch.Draw(sprites[(int)SpriteManager.Sprites.PriestPowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
+            spriteBatch.Draw(sprites[(int)Game1.SpriteNames.PriestPowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
             DrawBorderedText(spriteBatch, font, isTrial ? "      Stone Priest: Purchase full version to unlock" : "      Stone Priest: Detect other players", position, 0.6f);
 
             position.Y += 40;
-            spriteBatch.Draw(sprites[(int)SpriteManager.Sprites.ThiefPowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
+            spriteBatch.Draw(sprites[(int)Game1.SpriteNames.ThiefPowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
             DrawBorderedText(spriteBatch, font, isTrial ? "      Thief: Purchase full version to unlock" : "      Thief: Hide from other players", position, 0.6f);
 
             position.Y += 40;
-            spriteBatch.Draw(sprites[(int)SpriteManager.Sprites.AthletePowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
+            spriteBatch.Draw(sprites[(int)Game1.SpriteNames.AthletePowerIcon], position, null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
             DrawBorderedText(spriteBatch, font, isTrial ? "      Athlete: Purchase full version to unlock" : "      Athlete: Higher jump", position, 0.6f);
 
         }

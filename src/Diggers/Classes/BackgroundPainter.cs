@@ -17,7 +17,7 @@ namespace Diggers
             {
                 xChangePoint -= 128 * currentPlayer.Zoom;
 
-                if (gameOptions.GameSize == GameOptions.GameSizes.Small)
+                if (gameOptions.GameSize == GameOptions.GameSizes.Cramped)
                     xChangePoint -= 128 * currentPlayer.Zoom;
             }
 

@@ -2,7 +2,7 @@ using Microsoft.Xna.Framework;
 
 namespace Diggers
 {
-    class TerrainPiece
+    partial class TerrainPiece
     {
         public static int Size = 8;
 

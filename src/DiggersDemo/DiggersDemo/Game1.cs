@@ -72,7 +72,11 @@ namespace Diggers
             TitleArrow,
             BuyScreen,
             BuyFail,
-            PitTrapIcon
+            PitTrapIcon,
+            WarriorPowerIcon,
+            PriestPowerIcon,
+            ThiefPowerIcon,
+            AthletePowerIcon
         }
         #endregion
         #region SFX Enum
@@ -131,6 +135,7 @@ namespace Diggers
         private SpriteBatch spriteBatch;
         public static int TileSize;
         private GameLogic gameLogic;
+        private FrameRateCounter frameRateCounter;
 
         #region Text Arrays
         #region Title Menu
@@ -249,6 +254,7 @@ namespace Diggers
             #endregion
 
             Components.Add(new GamerServicesComponent(this));
+            Components.Add(frameRateCounter = new FrameRateCounter(this));
         }
 
         protected override void Initialize()
@@ -269,6 +275,7 @@ namespace Diggers
         protected override void LoadContent()
         {
             spriteBatch = new SpriteBatch(GraphicsDevice);
+            frameRateCounter.LoadContent(true);
 
             #region Load Sprites
             LoadedSprites = new List<Texture2D>
@@ -376,7 +383,11 @@ namespace Diggers
                 //BuyGameFail
                 Content.Load<Texture2D>(@"Sprites\BuyFail"),
                 //PitTrapIcon
-                Content.Load<Texture2D>(@"Sprites\PitTrapIcon")
+                Content.Load<Texture2D>(@"Sprites\PitTrapIcon"),
+                Content.Load<Texture2D>(@"Sprites\WarriorPowerIcon"),
+                Content.Load<Texture2D>(@"Sprites\PriestPowerIcon"),
+                Content.Load<Texture2D>(@"Sprites\ThiefPowerIcon"),
+                Content.Load<Texture2D>(@"Sprites\AthletePowerIcon")
             };
             
             SoilSprites = new List<Texture2D>
