@@ -1585,7 +1585,7 @@ namespace Diggers
                 // First player split screen
                 GraphicsDevice.Viewport = defaultViewport;
                 GraphicsDevice.Clear(Color.DarkKhaki);
-                spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
+                spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend);
 
                 if (!BuyFail)
                     spriteBatch.Draw(LoadedSprites[(int)SpriteNames.BuyScreen], Vector2.Zero, Color.White);
@@ -1599,7 +1599,7 @@ namespace Diggers
                 // First player split screen
                 GraphicsDevice.Viewport = defaultViewport;
                 GraphicsDevice.Clear(Color.DarkKhaki);
-                spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
+                spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend);
 
 
                 if (titleSeconds > 0)
@@ -1786,7 +1786,7 @@ namespace Diggers
                 int iteration = 0;
                 foreach (Miner player in gameLogic.Players)
                 {
-                    spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
+                    spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend);
 
                     // First player split screen
                     GraphicsDevice.Viewport = playerViewports[iteration];
@@ -1811,7 +1811,7 @@ namespace Diggers
                 int iteration = 0;
                 foreach (Miner player in gameLogic.Players)
                 {
-                    spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
+                    spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend);
 
                     // First player split screen
                     GraphicsDevice.Viewport = playerViewports[iteration];
@@ -1992,7 +1992,7 @@ namespace Diggers
                 {
                     if (iteration == 1)
                     {
-                        spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
+                        spriteBatch.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend);
                         GraphicsDevice.Viewport = playerViewports[iteration];
                         if (gameLogic.TutorialText != null)
                             UiPainter.DrawSignText(spriteBatch, font, gameLogic.TutorialText);

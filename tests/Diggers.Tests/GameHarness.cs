@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.GamerServices;
+using Xunit;
+
+namespace Diggers.Tests
+{
+    /// <summary>
+    /// One Game1 for all tests, on its own thread (it owns the window and the GL context). Gamepads are SDL
+    /// virtual game controllers, so the game reads them through GamePad.GetState as it would real ones.
+    /// </summary>
+    public sealed class GameHarness : IDisposable
+    {
+        public enum Pad { A, B, X, Y, Back, Guide, Start, LeftStick, RightStick, LB, RB, Up, Down, Left, Right }
+
+        private readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private readonly Thread thread;
+        private readonly IntPtr[] pads = new IntPtr[4];
+        private Game1 game;
+        private object platform;
+        private MethodInfo pumpEvents;
+
+        static GameHarness()
+        {
+            NativeLibrary.SetDllImportResolver(typeof(GameHarness).Assembly, (name, assembly, path) =>
+            {
+                // The same SDL that MonoGame loaded: its own copy where NuGet brings one, else the system's.
+                foreach (string candidate in new[] { Path.Combine(AppContext.BaseDirectory, "runtimes", RuntimeInformation.RuntimeIdentifier, "native", "libSDL2-2.0.so.0"),
+                    Path.Combine(AppContext.BaseDirectory, "runtimes", "linux-x64", "native", "libSDL2-2.0.so.0"), "libSDL2-2.0.so.0" })
+                {
+                    if ((candidate == "libSDL2-2.0.so.0" || File.Exists(candidate)) && NativeLibrary.TryLoad(candidate, out IntPtr handle))
+                        return handle;
+                }
+                return IntPtr.Zero;
+            });
+        }
+
+        [DllImport("SDL2")] private static extern int SDL_JoystickAttachVirtual(int type, int naxes, int nbuttons, int nhats);
+        [DllImport("SDL2")] private static extern IntPtr SDL_JoystickOpen(int deviceIndex);
+        [DllImport("SDL2")] private static extern int SDL_JoystickSetVirtualAxis(IntPtr joystick, int axis, short value);
+        [DllImport("SDL2")] private static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
+
+        public GameHarness()
+        {
+            thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                    action();
+            });
+            thread.Start();
+            Run(() =>
+            {
+                game = new Game1();
+                game.IsFixedTimeStep = false;
+                game.RunOneFrame();
+                platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+                pumpEvents = platform.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance);
+            });
+        }
+
+        public Game1 Game { get { return game; } }
+
+        /// <summary>Runs an action on the game's thread.</summary>
+        public void Run(Action action)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try { action(); }
+                    catch (Exception e) { error = e; }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
+            if (error != null)
+                throw new Exception("On the game thread", error);
+        }
+
+        /// <summary>Plugs in controller index (0-3); controllers are plugged in order.</summary>
+        public void Connect(int index)
+        {
+            Run(() =>
+            {
+                if (pads[index] != IntPtr.Zero)
+                    return;
+                int device = SDL_JoystickAttachVirtual(1, 6, 15, 0);
+                Assert.True(device >= 0, "SDL virtual game controller");
+                pads[index] = SDL_JoystickOpen(device);
+                PumpFrames(2);
+            });
+        }
+
+        public void Set(int index, Pad button, bool down)
+        {
+            Run(() => SDL_JoystickSetVirtualButton(pads[index], (int)button, (byte)(down ? 1 : 0)));
+        }
+
+        /// <summary>Left stick (x right, y up), from -1 to 1.</summary>
+        public void Stick(int index, float x, float y)
+        {
+            Run(() =>
+            {
+                SDL_JoystickSetVirtualAxis(pads[index], 0, (short)(x * 32767));
+                SDL_JoystickSetVirtualAxis(pads[index], 1, (short)(-y * 32767));
+            });
+        }
+
+        public void Trigger(int index, bool down)
+        {
+            Run(() => SDL_JoystickSetVirtualAxis(pads[index], 4, (short)(down ? 32767 : 0)));
+        }
+
+        /// <summary>Releases every button and centres every axis of every controller.</summary>
+        public void ReleaseAll()
+        {
+            Run(() =>
+            {
+                foreach (IntPtr pad in pads)
+                {
+                    if (pad == IntPtr.Zero)
+                        continue;
+                    for (int b = 0; b < 15; b++)
+                        SDL_JoystickSetVirtualButton(pad, b, 0);
+                    for (int a = 0; a < 6; a++)
+                        SDL_JoystickSetVirtualAxis(pad, a, 0);
+                }
+            });
+        }
+
+        /// <summary>The game's own loop for a number of frames: SDL events, then Update and Draw.</summary>
+        public void Frames(int count)
+        {
+            Run(() => PumpFrames(count));
+        }
+
+        private void PumpFrames(int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                pumpEvents.Invoke(platform, null);
+                game.Tick();
+            }
+        }
+
+        /// <summary>Presses a button for one frame, then releases it for one.</summary>
+        public void Press(int index, Pad button)
+        {
+            Set(index, button, true);
+            Frames(1);
+            Set(index, button, false);
+            Frames(1);
+        }
+
+        public T Field<T>(string name)
+        {
+            T value = default(T);
+            Run(() => value = (T)typeof(Game1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(game));
+            return value;
+        }
+
+        public void SetField(string name, object value)
+        {
+            Run(() => typeof(Game1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).SetValue(game, value));
+        }
+
+        public void Call(string method, params object[] args)
+        {
+            Run(() => typeof(Game1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(game, args));
+        }
+
+        internal GameLogic Logic { get { return Field<GameLogic>("gameLogic"); } }
+
+        /// <summary>
+        /// Back to the title screen with nobody joined and the menus reset; the trial is in force again.
+        /// </summary>
+        public void Reset()
+        {
+            ReleaseAll();
+            Frames(2);
+            Guide.SimulateTrialMode = true;
+            Run(() =>
+            {
+                game.PauseState = Game1.PauseStates.Unpaused;
+                game.Disconnected = false;
+                game.CurrentMenu = Game1.MenuState.MainMenu;
+                typeof(Game1).GetMethod("Reset", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(game, null);
+                typeof(Game1).GetField("gameOptions", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(game, new GameOptions(GameOptions.GameModes.Treasure, GameOptions.GameModifiers.None, GameOptions.GameSizes.Medium));
+                typeof(Game1).GetField("titleSeconds", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, 0);
+            });
+            Frames(2);
+        }
+
+        public void Dispose()
+        {
+            work.CompleteAdding();
+            thread.Join();
+        }
+    }
+
+    [CollectionDefinition("Game")]
+    public class GameCollection : ICollectionFixture<GameHarness>
+    {
+    }
+}
