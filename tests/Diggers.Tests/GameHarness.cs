@@ -53,6 +53,7 @@ namespace Diggers.Tests
                     action();
             });
             thread.Start();
+            Console.SetError(Errors);
             Run(() =>
             {
                 game = new Game1();
@@ -147,7 +148,13 @@ namespace Diggers.Tests
                 pumpEvents.Invoke(platform, null);
                 game.Tick();
             }
+            // Game1.Update shows any exception in a message box, which the stand-in writes to standard error.
+            string errors = Errors.ToString();
+            Errors.GetStringBuilder().Clear();
+            Assert.True(errors == "", errors);
         }
+
+        private static readonly StringWriter Errors = new StringWriter();
 
         /// <summary>Presses a button for one frame, then releases it for one.</summary>
         public void Press(int index, Pad button)
@@ -196,6 +203,72 @@ namespace Diggers.Tests
                 typeof(Game1).GetField("titleSeconds", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, 0);
             });
             Frames(2);
+        }
+
+        /// <summary>
+        /// Joins the players from the title screen, starts a game of the given mode from the New Game menu and
+        /// gives every dwarf the Warrior class; then clears the map's monsters so that nothing wanders in.
+        /// </summary>
+        internal void StartGame(GameOptions.GameModes mode, GameOptions.GameModifiers modifier = GameOptions.GameModifiers.None, int players = 1, bool trial = true)
+        {
+            Guide.SimulateTrialMode = trial;
+            for (int i = 0; i < players; i++)
+            {
+                Connect(i);
+                Press(i, Pad.A);
+            }
+            GameOptions options = Field<GameOptions>("gameOptions");
+            options.GameMode = mode;
+            options.GameModifier = modifier;
+            options.GameSize = GameOptions.GameSizes.Cramped;
+            Press(0, Pad.A);
+            Press(0, Pad.A);
+            Assert.Equal(Game1.GameState.LoadoutScreen, Game.gameState);
+            for (int i = 0; i < players; i++)
+                Press(i, Pad.Y);
+            Assert.Equal(Game1.GameState.Game, Game.gameState);
+            Run(() =>
+            {
+                Logic.AllBodies.RemoveAll(body => body is Monster);
+                Logic.Monsters.Clear();
+            });
+        }
+
+        /// <summary>Sets a tile of the map, a row and a column from the given miner's own tile.</summary>
+        internal void Tile(Miner miner, int rows, int columns, Game1.SoilType soil)
+        {
+            Run(() => Logic.Terrain[miner.GetYTile() + rows][miner.GetXTile() + columns] = (int)soil);
+        }
+
+        internal Game1.SoilType TileAt(Miner miner, int rows, int columns)
+        {
+            Game1.SoilType soil = Game1.SoilType.Empty;
+            Run(() => soil = (Game1.SoilType)Logic.Terrain[miner.GetYTile() + rows][miner.GetXTile() + columns]);
+            return soil;
+        }
+
+        /// <summary>Holds a button (and the stick) for a number of frames, then lets go.</summary>
+        public void Hold(int index, Pad button, int frames, float x = 0, float y = 0)
+        {
+            Stick(index, x, y);
+            Set(index, button, true);
+            Frames(frames);
+            Set(index, button, false);
+            Stick(index, 0, 0);
+            Frames(1);
+        }
+
+        /// <summary>Whether the game asked its platform to close the window; the request is then withdrawn.</summary>
+        public bool TakeExitRequest()
+        {
+            bool requested = false;
+            Run(() =>
+            {
+                FieldInfo exiting = platform.GetType().GetField("_isExiting", BindingFlags.NonPublic | BindingFlags.Instance);
+                requested = (int)exiting.GetValue(platform) > 0;
+                exiting.SetValue(platform, 0);
+            });
+            return requested;
         }
 
         public void Dispose()
