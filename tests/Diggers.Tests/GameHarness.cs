@@ -69,6 +69,11 @@ namespace Diggers.Tests
         /// <summary>Runs an action on the game's thread.</summary>
         public void Run(Action action)
         {
+            if (Thread.CurrentThread == thread)
+            {
+                action();
+                return;
+            }
             Exception error = null;
             using (var done = new ManualResetEventSlim())
             {
@@ -113,9 +118,14 @@ namespace Diggers.Tests
             });
         }
 
+        /// <summary>Both triggers.</summary>
         public void Trigger(int index, bool down)
         {
-            Run(() => SDL_JoystickSetVirtualAxis(pads[index], 4, (short)(down ? 32767 : 0)));
+            Run(() =>
+            {
+                SDL_JoystickSetVirtualAxis(pads[index], 4, down ? short.MaxValue : short.MinValue);
+                SDL_JoystickSetVirtualAxis(pads[index], 5, down ? short.MaxValue : short.MinValue);
+            });
         }
 
         /// <summary>Releases every button and centres every axis of every controller.</summary>
@@ -130,7 +140,7 @@ namespace Diggers.Tests
                     for (int b = 0; b < 15; b++)
                         SDL_JoystickSetVirtualButton(pad, b, 0);
                     for (int a = 0; a < 6; a++)
-                        SDL_JoystickSetVirtualAxis(pad, a, 0);
+                        SDL_JoystickSetVirtualAxis(pad, a, a < 4 ? (short)0 : short.MinValue); // A trigger's rest is the axis' minimum.
                 }
             });
         }
