@@ -219,7 +219,7 @@ namespace Diggers.Tests
         /// Joins the players from the title screen, starts a game of the given mode from the New Game menu and
         /// gives every dwarf the Warrior class; then clears the map's monsters so that nothing wanders in.
         /// </summary>
-        internal void StartGame(GameOptions.GameModes mode, GameOptions.GameModifiers modifier = GameOptions.GameModifiers.None, int players = 1, bool trial = true)
+        internal void StartGame(GameOptions.GameModes mode, GameOptions.GameModifiers modifier = GameOptions.GameModifiers.None, int players = 1, bool trial = true, bool calm = true)
         {
             Guide.SimulateTrialMode = trial;
             for (int i = 0; i < players; i++)
@@ -237,11 +237,25 @@ namespace Diggers.Tests
             for (int i = 0; i < players; i++)
                 Press(i, Pad.Y);
             Assert.Equal(Game1.GameState.Game, Game.gameState);
+            if (calm)
+                Run(() =>
+            {
+                    Logic.AllBodies.RemoveAll(body => body is Monster);
+                    Logic.Monsters.Clear();
+                });
+        }
+
+        /// <summary>Puts a player's miner in the middle of the base platform's tile, standing.</summary>
+        internal Miner Centred(int index = 0)
+        {
+            Miner miner = Logic.Players[index];
             Run(() =>
             {
-                Logic.AllBodies.RemoveAll(body => body is Monster);
-                Logic.Monsters.Clear();
+                miner.Position = new Vector2(336, Map.NumSkyRows * Game1.TileSize);
+                miner.UpdateBoundingBox();
             });
+            Frames(2);
+            return miner;
         }
 
         /// <summary>Sets a tile of the map, a row and a column from the given miner's own tile.</summary>

@@ -19,19 +19,6 @@ namespace Diggers.Tests
             return h.Logic.Players[index];
         }
 
-        /// <summary>Puts the miner in the middle of the base platform's tile, standing.</summary>
-        private Miner Centred()
-        {
-            Miner miner = Player();
-            h.Run(() =>
-            {
-                miner.Position = new Vector2(336, Map.NumSkyRows * Game1.TileSize);
-                miner.UpdateBoundingBox();
-            });
-            h.Frames(2);
-            return miner;
-        }
-
         [Fact]
         public void TheTrialOffersOnlyTheWarrior()
         {
@@ -94,7 +81,7 @@ namespace Diggers.Tests
         public void StickRunsAndAJumps()
         {
             h.StartGame(GameOptions.GameModes.Treasure);
-            Miner miner = Centred();
+            Miner miner = h.Centred();
             h.Stick(0, 1, 0);
             h.Frames(10);
             h.Stick(0, 0, 0);
@@ -113,7 +100,7 @@ namespace Diggers.Tests
         public void ThePickaxeDigsDirtButNotRockUnlessRockBreaker()
         {
             h.StartGame(GameOptions.GameModes.Treasure);
-            Miner miner = Centred();
+            Miner miner = h.Centred();
             h.Tile(miner, 0, 1, Game1.SoilType.Dirt);
             h.Tile(miner, 0, -1, Game1.SoilType.Rock);
             h.Tile(miner, -1, 0, Game1.SoilType.Dirt);
@@ -160,7 +147,7 @@ namespace Diggers.Tests
         public void YUsesTheSelectedItemAsTheSameItemItShows()
         {
             h.StartGame(GameOptions.GameModes.Treasure);
-            Miner miner = Centred();
+            Miner miner = h.Centred();
             miner.SelectedItem = (int)Item.Items.SpikeTrap;
             h.Press(0, GameHarness.Pad.Y);
             Assert.Equal(1, miner.EquipmentCounts[(int)Item.Items.SpikeTrap]);
