@@ -44,6 +44,11 @@ namespace Diggers.Tests
         [DllImport("SDL2")] private static extern IntPtr SDL_JoystickOpen(int deviceIndex);
         [DllImport("SDL2")] private static extern int SDL_JoystickSetVirtualAxis(IntPtr joystick, int axis, short value);
         [DllImport("SDL2")] private static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
+        [DllImport("SDL2")] private static extern int SDL_JoystickDetachVirtual(int deviceIndex);
+        [DllImport("SDL2")] private static extern int SDL_NumJoysticks();
+        [DllImport("SDL2")] private static extern int SDL_JoystickGetDeviceInstanceID(int deviceIndex);
+        [DllImport("SDL2")] private static extern int SDL_JoystickInstanceID(IntPtr joystick);
+        [DllImport("SDL2")] private static extern void SDL_JoystickClose(IntPtr joystick);
 
         public GameHarness()
         {
@@ -100,6 +105,22 @@ namespace Diggers.Tests
                 Assert.True(device >= 0, "SDL virtual game controller");
                 pads[index] = SDL_JoystickOpen(device);
                 PumpFrames(2);
+            });
+        }
+
+        /// <summary>Unplugs controller index.</summary>
+        public void Disconnect(int index)
+        {
+            Run(() =>
+            {
+                int id = SDL_JoystickInstanceID(pads[index]);
+                SDL_JoystickClose(pads[index]);
+                pads[index] = IntPtr.Zero;
+                for (int device = 0; device < SDL_NumJoysticks(); device++)
+                {
+                    if (SDL_JoystickGetDeviceInstanceID(device) == id)
+                        SDL_JoystickDetachVirtual(device);
+                }
             });
         }
 

@@ -24,7 +24,7 @@ namespace Diggers
                         (rowIndex + 1) * Game1.TileSize * currentPlayer.Zoom >= topLeft.Y &&
                         rowIndex * Game1.TileSize * currentPlayer.Zoom <= topLeft.Y + viewport.Height)
                     {
-                        if ((isTutorial && rowIndex < 0) || columnIndex < 0 || (isTutorial && columnIndex >= terrain[0].Count - 2) || (!isTutorial && (columnIndex >= terrain[0].Count || rowIndex >= terrain.Count - 1)))
+                        if ((isTutorial && (rowIndex < 0 || rowIndex >= terrain.Count)) || columnIndex < 0 || (isTutorial && columnIndex >= terrain[0].Count - 2) || (!isTutorial && (columnIndex >= terrain[0].Count || rowIndex >= terrain.Count - 1)))
                         {
                             if (rowIndex == Map.NumSkyRows - 1 && columnIndex != terrain[0].Count - 32)
                             {

@@ -530,6 +530,7 @@ namespace Diggers
             gameTicks = 0;
             GameOver = false;
             songStarted = false;
+            victoryText = "";
 
             playerViewports = new List<Viewport>();
 
