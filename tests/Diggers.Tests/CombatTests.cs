@@ -14,23 +14,13 @@ namespace Diggers.Tests
             h.Reset();
         }
 
-        private void Place(Body body, float x, float y = 416)
-        {
-            h.Run(() =>
-            {
-                body.Position = new Vector2(x, y);
-                body.Velocity = Vector2.Zero;
-                body.UpdateBoundingBox();
-            });
-        }
-
         /// <summary>Two Warriors of different teams, the first facing the second one tile to its right.</summary>
         private GameLogic Duel()
         {
             h.StartGame(GameOptions.GameModes.Treasure, players: 2);
             GameLogic logic = h.Logic;
-            Place(logic.Players[0], 336);
-            Place(logic.Players[1], 372);
+            h.Place(logic.Players[0], 336);
+            h.Place(logic.Players[1], 372);
             h.Frames(1);
             return logic;
         }
@@ -86,7 +76,7 @@ namespace Diggers.Tests
             Assert.Equal(0, logic.BaseCamp.TeamPoints[0]);
             h.Frames(60);
 
-            Place(two, 372);
+            h.Place(two, 372);
             two.TeamId = one.TeamId;
             h.Frames(1);
             h.Hold(0, GameHarness.Pad.B, 1);
@@ -153,7 +143,7 @@ namespace Diggers.Tests
             h.Press(0, GameHarness.Pad.Y);
             SpikeTrap spikes = Assert.IsType<SpikeTrap>(Assert.Single(logic.Traps));
             Assert.False(spikes.Deployed);
-            Place(two, 336);
+            h.Place(two, 336);
             h.Frames(10);
             Assert.Equal(6, two.Health);
             h.Frames(40);
@@ -162,15 +152,15 @@ namespace Diggers.Tests
             Assert.Equal(5, two.Health);
             Assert.Equal(6, one.Health);
 
-            Place(two, 400);
+            h.Place(two, 400);
             one.SelectedItem = (int)Item.Items.AleTrap;
             one.EquipmentCounts[(int)Item.Items.AleTrap] = 1;
-            Place(one, 304);
+            h.Place(one, 304);
             h.Frames(1);
             h.Press(0, GameHarness.Pad.Y);
-            Place(one, 240);
+            h.Place(one, 240);
             h.Frames(50);
-            Place(two, 320);
+            h.Place(two, 320);
             h.Frames(2);
             Assert.True(two.CooldownTimer > Miner.AttackCooldown);
             h.Stick(1, 1, 0);
@@ -187,28 +177,28 @@ namespace Diggers.Tests
         {
             GameLogic logic = Duel();
             Miner one = logic.Players[0], two = logic.Players[1];
-            Place(two, 100);
+            h.Place(two, 100);
             one.SelectedItem = (int)Item.Items.ArrowTrap;
             h.Press(0, GameHarness.Pad.Y);
-            Place(one, 200);
+            h.Place(one, 200);
             h.Frames(95);
             ArrowTrap trap = Assert.IsType<ArrowTrap>(Assert.Single(logic.Traps));
             Assert.True(trap.Deployed);
             Assert.Equal(Game1.SoilType.Trap, (Game1.SoilType)logic.Terrain[12][10]);
-            Place(two, 440);
+            h.Place(two, 440);
             h.Frames(2);
             Assert.Single(logic.TempBodies, body => body is Arrow);
             h.Frames(20);
             Assert.Equal(5, two.Health);
 
-            Place(two, 500);
-            Place(one, 272);
+            h.Place(two, 500);
+            h.Place(one, 272);
             one.SelectedItem = (int)Item.Items.BatTrap;
             one.EquipmentCounts[(int)Item.Items.BatTrap] = 1;
             h.Press(0, GameHarness.Pad.Y);
-            Place(one, 150);
+            h.Place(one, 150);
             h.Frames(50);
-            Place(two, 290);
+            h.Place(two, 290);
             h.Frames(2);
             Assert.Equal(3, logic.Monsters.FindAll(monster => monster is CaveBat && ((CaveBat)monster).OwnedBy == one.TeamId).Count);
             Assert.DoesNotContain(logic.Traps, t => t is BatTrap);
@@ -227,18 +217,18 @@ namespace Diggers.Tests
                 logic.Terrain[16][15] = (int)Game1.SoilType.Rock;
                 logic.Terrain[13][14] = logic.Terrain[12][15] = logic.Terrain[12][14] = (int)Game1.SoilType.Empty;
             });
-            Place(two, 200);
-            Place(one, 496);
+            h.Place(two, 200);
+            h.Place(one, 496);
             one.SelectedItem = (int)Item.Items.PitTrap;
             one.EquipmentCounts[(int)Item.Items.PitTrap] = 1;
             h.Frames(1);
             h.Press(0, GameHarness.Pad.Y);
-            Place(one, 420);
+            h.Place(one, 420);
             h.Frames(50);
             PitTrap pit = Assert.IsType<PitTrap>(Assert.Single(logic.Traps));
             Assert.Equal(3, pit.NumberDisguisedTiles);
             Assert.Equal(Game1.SoilType.EmptyTrap, (Game1.SoilType)logic.Terrain[14][15]);
-            Place(two, 496);
+            h.Place(two, 496);
             h.Frames(30);
             Assert.Equal(4, two.Health);
             Assert.Empty(logic.Traps);
@@ -253,7 +243,7 @@ namespace Diggers.Tests
             Miner miner = h.Centred();
             miner.EquipmentCounts[(int)Item.Items.MetalWall] = 1;
             h.Press(0, GameHarness.Pad.Right);
-            Place(miner, 290);
+            h.Place(miner, 290);
             h.Frames(50);
             Assert.Equal(Game1.SoilType.Trap, (Game1.SoilType)logic.Terrain[12][10]);
             h.Stick(0, 1, 0);
@@ -268,7 +258,7 @@ namespace Diggers.Tests
                 logic.Terrain[16][15] = (int)Game1.SoilType.Rock;
                 logic.Terrain[12][15] = (int)Game1.SoilType.Empty;
             });
-            Place(miner, 496);
+            h.Place(miner, 496);
             h.Frames(1);
             h.Press(0, GameHarness.Pad.Up);
             Drill drill = Assert.IsType<Drill>(Assert.Single(logic.UsedItems, item => item is Drill));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -238,7 +239,7 @@ namespace Diggers.Tests
 
         /// <summary>
         /// Joins the players from the title screen, starts a game of the given mode from the New Game menu and
-        /// gives every dwarf the Warrior class; then clears the map's monsters so that nothing wanders in.
+        /// gives every dwarf the Warrior class; then (calm) clears the map's monsters and levels the surface.
         /// </summary>
         internal void StartGame(GameOptions.GameModes mode, GameOptions.GameModifiers modifier = GameOptions.GameModifiers.None, int players = 1, bool trial = true, bool calm = true)
         {
@@ -263,6 +264,13 @@ namespace Diggers.Tests
             {
                     Logic.AllBodies.RemoveAll(body => body is Monster);
                     Logic.Monsters.Clear();
+                    // A flat surface: the ground beside the base platform is rock.
+                    List<int> ground = Logic.Terrain[Map.NumSkyRows];
+                    for (int column = 0; column < ground.Count; column++)
+                    {
+                        if (ground[column] != (int)Game1.SoilType.Trap)
+                            ground[column] = (int)Game1.SoilType.Rock;
+                    }
                 });
         }
 
@@ -270,13 +278,20 @@ namespace Diggers.Tests
         internal Miner Centred(int index = 0)
         {
             Miner miner = Logic.Players[index];
-            Run(() =>
-            {
-                miner.Position = new Vector2(336, Map.NumSkyRows * Game1.TileSize);
-                miner.UpdateBoundingBox();
-            });
+            Place(miner, 336, Map.NumSkyRows * Game1.TileSize);
             Frames(2);
             return miner;
+        }
+
+        /// <summary>Puts a body at rest at a position (by default standing on the base platform's row).</summary>
+        internal void Place(Body body, float x, float y = 416)
+        {
+            Run(() =>
+            {
+                body.Position = new Vector2(x, y);
+                body.Velocity = Vector2.Zero;
+                body.UpdateBoundingBox();
+            });
         }
 
         /// <summary>Sets a tile of the map, a row and a column from the given miner's own tile.</summary>

@@ -14,16 +14,6 @@ namespace Diggers.Tests
             h.Reset();
         }
 
-        private void Place(Body body, float x, float y = 416)
-        {
-            h.Run(() =>
-            {
-                body.Position = new Vector2(x, y);
-                body.Velocity = Vector2.Zero;
-                body.UpdateBoundingBox();
-            });
-        }
-
         private void Walk(int pad, float x, int frames)
         {
             h.Stick(pad, x, 0);
@@ -41,19 +31,14 @@ namespace Diggers.Tests
             Assert.Contains(idol, logic.AllBodies);
             Assert.Equal(GoldenIdol.CarryStates.Untouched, idol.CarryState);
             Miner one = logic.Players[0], two = logic.Players[1];
-            h.Run(() =>
-            {
-                logic.Terrain[13][14] = logic.Terrain[13][15] = (int)Game1.SoilType.Rock;
-                logic.Terrain[12][14] = logic.Terrain[12][15] = (int)Game1.SoilType.Empty;
-            });
-            Place(two, 100);
-            Place(one, 460);
-            Place(idol, 460);
+            h.Place(two, 100);
+            h.Place(one, 460);
+            h.Place(idol, 460);
             h.Frames(2);
             Assert.Equal(GoldenIdol.CarryStates.PlayerOne, idol.CarryState);
             h.Press(0, GameHarness.Pad.Back);
             Assert.Equal(GoldenIdol.CarryStates.Dropped, idol.CarryState);
-            Place(two, 460);
+            h.Place(two, 460);
             h.Frames(3);
             Assert.Equal(GoldenIdol.CarryStates.PlayerTwo, idol.CarryState);
             Walk(1, -1, 40);
@@ -71,8 +56,8 @@ namespace Diggers.Tests
             Assert.False(logic.InArena(one));
             Assert.Equal(new Vector2(8, 43) * Game1.TileSize, logic.ArenaVector);
             float floor = (Map.NumSkyRows + 36) * Game1.TileSize;
-            Place(one, 200, floor);
-            Place(two, 236, floor);
+            h.Place(one, 200, floor);
+            h.Place(two, 236, floor);
             h.Frames(2);
             Assert.True(logic.InArena(one));
             two.SetHealth(1);
@@ -92,7 +77,7 @@ namespace Diggers.Tests
             GameLogic logic = h.Logic;
             Miner miner = logic.Players[0];
             float floor = (Map.NumSkyRows + 36) * Game1.TileSize;
-            Place(miner, 200, floor);
+            h.Place(miner, 200, floor);
             miner.GodMode = true;
             CaveCrab crab = new CaveCrab(new Vector2(236, floor), 0);
             h.Run(() => { crab.Velocity.X = 0; logic.AddBody(crab); });
@@ -154,7 +139,7 @@ namespace Diggers.Tests
             Assert.True(logic.gameOptions.HasTeams);
             foreach (Miner miner in logic.Players)
             {
-                Place(miner, 336);
+                h.Place(miner, 336);
                 miner.Treasures.Add(new Treasure(10, Vector2.Zero));
             }
             h.Frames(2);
@@ -186,11 +171,11 @@ namespace Diggers.Tests
             Walk(0, 1, 20);
             Assert.Equal(logic.Signs[0].Text, logic.TutorialText);
 
-            Place(miner, logic.Signs[6].Position.X, logic.Signs[6].Position.Y);
+            h.Place(miner, logic.Signs[6].Position.X, logic.Signs[6].Position.Y);
             h.Frames(2);
             Assert.StartsWith("Cheat codes", logic.Signs[5].Text);
 
-            Place(miner, 69.5f * Game1.TileSize, 18 * Game1.TileSize);
+            h.Place(miner, 69.5f * Game1.TileSize, 18 * Game1.TileSize);
             h.Frames(2);
             Assert.True(h.Game.GameOver);
             Assert.Equal("Tutorial finished", h.Field<string>("victoryText"));
@@ -218,7 +203,7 @@ namespace Diggers.Tests
             Assert.True(miner.OnGround);
             Assert.False(h.Game.GameOver);
 
-            Place(miner, 42.5f * Game1.TileSize, 31);
+            h.Place(miner, 42.5f * Game1.TileSize, 31);
             h.Frames(2);
             Assert.True(h.Game.GameOver);
             Assert.Equal("Tutorial finished", h.Field<string>("victoryText"));
