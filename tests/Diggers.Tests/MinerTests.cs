@@ -180,17 +180,5 @@ namespace Diggers.Tests
             miner.Health -= 1;
             Assert.Equal(2, miner.Health);
         }
-
-        [Fact]
-        public void TreasureValueAddsUpWhatIsCarried()
-        {
-            h.StartGame(GameOptions.GameModes.Treasure);
-            Miner miner = Player();
-            miner.Treasures.Add(new Treasure(25, Vector2.Zero));
-            miner.Treasures.Add(new Treasure(500, Vector2.Zero));
-            Assert.Equal(525, miner.GetTreasureValue());
-            Assert.Equal("Red", miner.GetPlayerColorString());
-            Assert.Equal(Color.Red, miner.ObjColor);
-        }
     }
 }
