@@ -636,7 +636,9 @@ namespace Diggers
                 trap.Velocity = Vector2.Zero;
                 if (TileIsEmpty(row, column))
                 {
-                    Terrain[row][column] = trap.Solid ? (int)Game1.SoilType.Trap : (int)Game1.SoilType.EmptyTrap;
+                    // Other teams see a hidden trap's tile as dirt (DirtPainter); a solid one also stops them like dirt.
+                    Terrain[row][column] = !trap.Solid ? (int)Game1.SoilType.EmptyTrap
+                        : trap.HideAsWall ? (int)Game1.SoilType.HiddenTrap : (int)Game1.SoilType.Trap;
                 }
                 if (trap is ArrowTrap)
                 {

@@ -184,7 +184,7 @@ namespace Diggers.Tests
             h.Frames(95);
             ArrowTrap trap = Assert.IsType<ArrowTrap>(Assert.Single(logic.Traps));
             Assert.True(trap.Deployed);
-            Assert.Equal(Game1.SoilType.Trap, (Game1.SoilType)logic.Terrain[12][10]);
+            Assert.Equal(Game1.SoilType.HiddenTrap, (Game1.SoilType)logic.Terrain[12][10]);
             h.Place(two, 440);
             h.Frames(2);
             Assert.Single(logic.TempBodies, body => body is Arrow);
