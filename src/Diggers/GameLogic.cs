@@ -211,6 +211,7 @@ namespace Diggers
             {
                 body.Velocity.Y = Math.Max(body.Velocity.Y - GravityValue, -MaxFallSpeed);
             }
+            bool wasOnGround = body.OnGround;
             body.OnGround = false;
             float half = body.SpriteWidth / 2f;
 
@@ -238,6 +239,10 @@ namespace Diggers
                 int row = TileOf(body.Position.Y - .01f);
                 if (row != TileOf(oldY - .01f) && ColumnBlocked(row, left, right))
                 {
+                    if (body is Miner && !wasOnGround && body.Velocity.Y < -3)
+                    {
+                        Game1.PlaySound((int)Game1.SfxName.Landing, .3f);
+                    }
                     body.Position.Y = row * Game1.TileSize;
                     body.Velocity.Y = 0;
                     body.OnGround = true;
@@ -309,6 +314,17 @@ namespace Diggers
             {
                 KillMiner(miner, treasures);
                 return;
+            }
+
+            // A footstep every tile run on the ground, a creak every tile climbed.
+            Vector2 last = miner.Position + new Vector2(-miner.Velocity.X, miner.Velocity.Y);
+            if (miner.OnGround && TileOf(miner.Position.X) != TileOf(last.X))
+            {
+                Game1.PlaySound(TileOf(miner.Position.X) % 2 == 0 ? (int)Game1.SfxName.FootstepA : (int)Game1.SfxName.FootstepB, .15f);
+            }
+            if (miner.OnLadder && TileOf(miner.Position.Y) != TileOf(last.Y))
+            {
+                Game1.PlaySound(TileOf(miner.Position.Y) % 2 == 0 ? (int)Game1.SfxName.RopeClimbA : (int)Game1.SfxName.RopeClimbB, .2f);
             }
 
             miner.NearLadder = false;
