@@ -344,7 +344,7 @@ namespace Diggers
                 {
                     treasure.Grabbed = true;
                     miner.Treasures.Add(treasure);
-                    ShowText(miner, "+$" + treasure.Value, Color.Gold);
+                    ShowText(miner, "+$" + treasure.Value);
                     Game1.PlaySound(treasure.Value >= 50 ? (int)Game1.SfxName.TreasurePickup : (int)Game1.SfxName.GoldPickup, .3f);
                 }
             }
@@ -407,7 +407,7 @@ namespace Diggers
             miner.UpdateBoundingBox();
         }
 
-        private void ShowText(Miner miner, string value, Color color)
+        private void ShowText(Miner miner, string value)
         {
             FloatingGoldText text = Texts[miner.PlayerId];
             text.Displayed = true;
@@ -415,7 +415,7 @@ namespace Diggers
             text.CurrentTime = TempBody.MaxTime / 3;
             text.Position = miner.Position;
             text.Position.Y -= Game1.TileSize;
-            text.ObjColor = color;
+            text.ObjColor = Color.Gold;
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace Diggers
                 if (miner.Alive && value > 0 && miner.BoundingBox.Intersects(BaseCamp.BoundingBox))
                 {
                     BaseCamp.Deposit(miner);
-                    ShowText(miner, "+$" + value, Color.Gold);
+                    ShowText(miner, "+$" + value);
                     Game1.PlaySound((int)Game1.SfxName.Deposit, .4f);
                 }
             }
