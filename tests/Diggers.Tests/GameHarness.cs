@@ -237,6 +237,23 @@ namespace Diggers.Tests
             Frames(2);
         }
 
+        /// <summary>Plugs in controllers 0 to players - 1 and joins each with A on the title screen.</summary>
+        public void Join(int players)
+        {
+            for (int i = 0; i < players; i++)
+            {
+                Connect(i);
+                Press(i, Pad.A);
+            }
+        }
+
+        /// <summary>Player 1 opens New Game on the title screen and chooses Start Game.</summary>
+        public void NewGame()
+        {
+            Press(0, Pad.A);
+            Press(0, Pad.A);
+        }
+
         /// <summary>
         /// Joins the players from the title screen, starts a game of the given mode from the New Game menu and
         /// gives every dwarf the Warrior class; then (calm) clears the map's monsters and levels the surface.
@@ -244,17 +261,12 @@ namespace Diggers.Tests
         internal void StartGame(GameOptions.GameModes mode, GameOptions.GameModifiers modifier = GameOptions.GameModifiers.None, int players = 1, bool trial = true, bool calm = true)
         {
             Guide.SimulateTrialMode = trial;
-            for (int i = 0; i < players; i++)
-            {
-                Connect(i);
-                Press(i, Pad.A);
-            }
+            Join(players);
             GameOptions options = Field<GameOptions>("gameOptions");
             options.GameMode = mode;
             options.GameModifier = modifier;
             options.GameSize = GameOptions.GameSizes.Cramped;
-            Press(0, Pad.A);
-            Press(0, Pad.A);
+            NewGame();
             Assert.Equal(Game1.GameState.LoadoutScreen, Game.gameState);
             for (int i = 0; i < players; i++)
                 Press(i, Pad.Y);

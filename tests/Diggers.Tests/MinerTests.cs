@@ -22,10 +22,8 @@ namespace Diggers.Tests
         [Fact]
         public void TheTrialOffersOnlyTheWarrior()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
+            h.NewGame();
             Miner miner = Player();
             h.Press(0, GameHarness.Pad.A);
             h.Press(0, GameHarness.Pad.X);
@@ -43,13 +41,8 @@ namespace Diggers.Tests
         public void TheFullVersionOffersEveryClass()
         {
             Microsoft.Xna.Framework.GamerServices.Guide.SimulateTrialMode = false;
-            for (int i = 0; i < 3; i++)
-            {
-                h.Connect(i);
-                h.Press(i, GameHarness.Pad.A);
-            }
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(3);
+            h.NewGame();
             h.Press(0, GameHarness.Pad.A);
             h.Press(1, GameHarness.Pad.X);
             h.Press(2, GameHarness.Pad.B);
@@ -64,10 +57,8 @@ namespace Diggers.Tests
         [Fact]
         public void CheatCodesAtTheClassScreen()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
+            h.NewGame();
             h.Trigger(0, true);
             foreach (GameHarness.Pad arrow in new[] { GameHarness.Pad.Up, GameHarness.Pad.Down, GameHarness.Pad.Up, GameHarness.Pad.Up, GameHarness.Pad.Down })
                 h.Press(0, arrow);

@@ -124,15 +124,10 @@ namespace Diggers.Tests
         public void TeammatesSharePointsAndTheVictoryNamesTheTeam()
         {
             Microsoft.Xna.Framework.GamerServices.Guide.SimulateTrialMode = false;
-            for (int i = 0; i < 3; i++)
-            {
-                h.Connect(i);
-                h.Press(i, GameHarness.Pad.A);
-            }
+            h.Join(3);
             h.Press(0, GameHarness.Pad.X);
             Assert.Equal(new[] { 1, 1, 2 }, new[] { h.Field<GameOptions>("gameOptions").Teams[0], h.Field<GameOptions>("gameOptions").Teams[1], h.Field<GameOptions>("gameOptions").Teams[2] });
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.A);
+            h.NewGame();
             for (int i = 0; i < 3; i++)
                 h.Press(i, GameHarness.Pad.Y);
             GameLogic logic = h.Logic;
@@ -153,8 +148,7 @@ namespace Diggers.Tests
         [Fact]
         public void TheBasicTutorialTeachesWithSignsAndEndsAtTheBottom()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
             h.Game.TitleSelection = Game1.TitleOptions.Tutorial;
             h.Press(0, GameHarness.Pad.A);
             h.Press(0, GameHarness.Pad.A);
@@ -187,8 +181,7 @@ namespace Diggers.Tests
         public void TheAdvancedTutorialEndsBackAtTheTop()
         {
             Microsoft.Xna.Framework.GamerServices.Guide.SimulateTrialMode = false;
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
             h.Game.TitleSelection = Game1.TitleOptions.Tutorial;
             h.Press(0, GameHarness.Pad.A);
             h.Press(0, GameHarness.Pad.Down);

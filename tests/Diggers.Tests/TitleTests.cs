@@ -46,8 +46,7 @@ namespace Diggers.Tests
         [Fact]
         public void DownWalksTheMenuAndAOpensEachScreen()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
             var expected = new[] { Game1.TitleOptions.Tutorial, Game1.TitleOptions.Controls, Game1.TitleOptions.Audio, Game1.TitleOptions.Credits, Game1.TitleOptions.BuyGame, Game1.TitleOptions.Exit, Game1.TitleOptions.NewGame };
             foreach (Game1.TitleOptions option in expected)
             {
@@ -77,8 +76,7 @@ namespace Diggers.Tests
         [Fact]
         public void AudioMenuSetsMusicAndSoundFromZeroToTen()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
             h.Game.TitleSelection = Game1.TitleOptions.Audio;
             h.Press(0, GameHarness.Pad.A);
             Assert.Equal(Game1.MenuState.Audio, h.Game.CurrentMenu);
@@ -95,8 +93,7 @@ namespace Diggers.Tests
         [Fact]
         public void NewGameCyclesOptionsAndTheTrialStartsOnlyTreasureHunt()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
             h.Press(0, GameHarness.Pad.A);
             Assert.Equal(Game1.MenuState.NewGame, h.Game.CurrentMenu);
             GameOptions options = h.Field<GameOptions>("gameOptions");
@@ -127,8 +124,7 @@ namespace Diggers.Tests
         [Fact]
         public void BuyGameEndsOnTheFailureScreenAndABacksOut()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
             h.Game.TitleSelection = Game1.TitleOptions.BuyGame;
             h.Press(0, GameHarness.Pad.A);
             Assert.Equal(Game1.GameState.BuyScreen, h.Game.gameState);
@@ -142,8 +138,7 @@ namespace Diggers.Tests
         [Fact]
         public void ExitClosesTheProgram()
         {
-            h.Connect(0);
-            h.Press(0, GameHarness.Pad.A);
+            h.Join(1);
             h.Game.TitleSelection = Game1.TitleOptions.Exit;
             h.Press(0, GameHarness.Pad.A);
             Assert.True(h.TakeExitRequest());
