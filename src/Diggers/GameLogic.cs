@@ -123,22 +123,13 @@ namespace Diggers
                     {
                         for (int item = 0; item < Item.ItemTypes; item++)
                         {
-                            miner.EquipmentCounts[item] = !isTrial || TrialItem(item) ? 5 : 0;
+                            miner.EquipmentCounts[item] = !isTrial || Item.InTrial(item) ? 5 : 0;
                         }
                     }
                     Players.Add(miner);
                     AllBodies.Add(miner);
                 }
             }
-        }
-
-        /// <summary>
-        /// The items Item.CreateRandomItem hands out in the trial.
-        /// </summary>
-        private static bool TrialItem(int item)
-        {
-            return item != (int)Item.Items.AleTrap && item != (int)Item.Items.MetalWall && item != (int)Item.Items.BatTrap
-                && item != (int)Item.Items.PitTrap && item != (int)Item.Items.Cutter;
         }
 
         private void AddSigns(int[] rows, int[] columns, string[] texts)

@@ -28,8 +28,7 @@ namespace Diggers
         public static Crate CreateRandomItem(Pair<int, int> tile, Random random, bool isTrialMode)
         {
             int itemNum = random.Next(ItemTypes);
-            while (isTrialMode && (itemNum == (int)Item.Items.AleTrap
-                || itemNum == (int)Item.Items.MetalWall || itemNum == (int)Item.Items.BatTrap || itemNum == (int)Item.Items.PitTrap || itemNum == (int)Item.Items.Cutter))
+            while (isTrialMode && !InTrial(itemNum))
             {
                 itemNum = random.Next(ItemTypes);
             }
@@ -37,6 +36,15 @@ namespace Diggers
             Crate crate = new Crate(new Vector2(tile.X * Game1.TileSize + ((float)Game1.TileSize / 2),
                 tile.Y * Game1.TileSize + ((float)Game1.TileSize)), itemNum);
             return crate;
+        }
+
+        /// <summary>
+        /// Whether the trial has the item.
+        /// </summary>
+        internal static bool InTrial(int item)
+        {
+            return item != (int)Item.Items.AleTrap && item != (int)Item.Items.MetalWall && item != (int)Item.Items.BatTrap
+                && item != (int)Item.Items.PitTrap && item != (int)Item.Items.Cutter;
         }
 
         public override Body Copy(int expansion)
