@@ -9,7 +9,7 @@ namespace Diggers
     /// </summary>
     class GameLogic
     {
-        public static float GravityValue = 0.3f;
+        public static float GravityValue = 0.15f; // A jump clears the two-tile pillar in the basic tutorial; a rope rises some ten tiles.
         public static int GameWidth;
         public static int GameHeight;
 
@@ -81,8 +81,15 @@ namespace Diggers
                     "This is your base camp. Walk over gold to carry it,\nthen bring it here to keep it safe.",
                     "Swing your sword with B. Monsters hurt you,\nbut they drop gems when they die.",
                     "LB and RB choose an item; Y uses it.",
-                    "The D-pad uses items at once: up a drill, down a rope,\nleft a rope cutter, right a metal wall.",
+                    "The D-pad uses items at once:\nup a drill, down a rope.",
                     "Well done! Dig down to the bottom right to finish the tutorial." });
+                // Gold on the way to the base camp, and monsters in the sword's room.
+                foreach (int column in new[] { 5, 10, 27 })
+                {
+                    Treasures.Add(new Treasure(50, TilePosition(10, column) - new Vector2(0, Game1.TileSize / 2)));
+                }
+                AddBody(new CaveCrab(TilePosition(15, 19), 0));
+                AddBody(new CaveSpider(TilePosition(15, 22), 64));
             }
             else if (options.GameMode == GameOptions.GameModes.TutorialAdvanced)
             {
@@ -91,10 +98,13 @@ namespace Diggers
                     "Find your way back up to the top.",
                     "Throw a rope with down on the D-pad,\nthen climb it with the left stick.",
                     "A drill (up on the D-pad) bores down through dirt.",
-                    "Traps are hidden from the other teams once they are set.\nSpikes hurt, arrows fly, bats chase, ale holds a dwarf.",
-                    "Use a rope cutter (left on the D-pad) to take down ropes.",
-                    "Stone Priests see the others, Thieves hide, Warriors parry,\nAthletes jump higher. Use the class ability with a trigger.",
+                    "Traps are hidden from the other teams once they are set.\nSpike traps hurt, arrow traps shoot along their row.",
+                    "Hurt? Choose the health pack with LB or RB and use it with Y.",
+                    "Monsters wait on the way up. Swing your sword with B\nand pick up the gems they drop.",
                     "Almost there: climb up the shaft to finish the tutorial." });
+                // Monsters in the passage to the shaft.
+                AddBody(new CaveCrab(TilePosition(5, 52), 0));
+                AddBody(new CaveSpider(TilePosition(5, 57), 64));
             }
             else
             {

@@ -69,7 +69,7 @@ namespace Diggers.Tests
             Miner miner = h.Centred();
             h.Press(0, GameHarness.Pad.Down);
             Assert.Equal(3, miner.EquipmentCounts[(int)Item.Items.Rope]);
-            h.Frames(40);
+            h.Frames(70);
             RopeLadder ladder = Assert.Single(h.Logic.RopeLadders);
             Assert.True(ladder.RopeTiles.Count >= 4);
             h.Stick(0, 0, 1);
@@ -85,7 +85,7 @@ namespace Diggers.Tests
             miner.EquipmentCounts[(int)Item.Items.Cutter] = 1;
             h.Press(0, GameHarness.Pad.Left);
             Assert.Empty(h.Logic.RopeLadders);
-            h.Frames(30);
+            h.Frames(45);
             Assert.False(miner.OnLadder);
             Assert.Equal(416, miner.Position.Y);
         }

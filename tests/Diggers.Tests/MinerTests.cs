@@ -82,7 +82,7 @@ namespace Diggers.Tests
             h.Frames(5);
             h.Set(0, GameHarness.Pad.A, false);
             Assert.True(miner.Position.Y < 400);
-            h.Frames(40);
+            h.Frames(70);
             Assert.Equal(416, miner.Position.Y);
             Assert.True(miner.OnGround);
         }

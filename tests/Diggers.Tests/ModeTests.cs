@@ -22,6 +22,17 @@ namespace Diggers.Tests
             h.Frames(1);
         }
 
+        /// <summary>Player 1 joins and opens the basic or the advanced tutorial from the title screen.</summary>
+        private void OpenTutorial(bool advanced)
+        {
+            h.Join(1);
+            h.Game.TitleSelection = Game1.TitleOptions.Tutorial;
+            h.Press(0, GameHarness.Pad.A);
+            if (advanced)
+                h.Press(0, GameHarness.Pad.Down);
+            h.Press(0, GameHarness.Pad.A);
+        }
+
         [Fact]
         public void TheIdolIsCarriedDroppedOnDeathAndWinsAtTheBase()
         {
@@ -148,10 +159,7 @@ namespace Diggers.Tests
         [Fact]
         public void TheBasicTutorialTeachesWithSignsAndEndsAtTheBottom()
         {
-            h.Join(1);
-            h.Game.TitleSelection = Game1.TitleOptions.Tutorial;
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.A);
+            OpenTutorial(false);
             Assert.Equal(Game1.GameState.TutorialBasic, h.Game.gameState);
             GameLogic logic = h.Logic;
             Miner miner = Assert.Single(logic.Players);
@@ -159,6 +167,7 @@ namespace Diggers.Tests
             Assert.Equal(new Vector2(992, 352), logic.BaseCamp.Position);
             Assert.Equal(5, miner.EquipmentCounts[(int)Item.Items.Rope]);
             Assert.Equal(0, miner.EquipmentCounts[(int)Item.Items.Cutter]);
+            Assert.NotEmpty(logic.Monsters);
             h.Frames(5);
             Assert.True(miner.OnGround);
             Assert.Null(logic.TutorialText);
@@ -178,20 +187,37 @@ namespace Diggers.Tests
         }
 
         [Fact]
+        public void TheBasicTutorialsGoldIsCarriedOverThePillarToItsBaseCamp()
+        {
+            OpenTutorial(false);
+            GameLogic logic = h.Logic;
+            Miner miner = logic.Players[0];
+            h.Frames(5);
+            Walk(0, 1, 45);
+            Assert.Equal(50, miner.GetTreasureValue());
+            // A jump clears the two-tile rock pillar beside the first sign.
+            h.Hold(0, GameHarness.Pad.A, 60, 1, 0);
+            Assert.Equal(100, miner.GetTreasureValue());
+
+            // Past the dug way round, into the base camp's room and over its gold to the camp.
+            h.Place(miner, 26.5f * Game1.TileSize, 11 * Game1.TileSize);
+            Walk(0, 1, 60);
+            Assert.Equal(150, logic.BaseCamp.TeamPoints[miner.TeamId]);
+            Assert.Equal(0, miner.GetTreasureValue());
+        }
+
+        [Fact]
         public void TheAdvancedTutorialEndsBackAtTheTop()
         {
             Microsoft.Xna.Framework.GamerServices.Guide.SimulateTrialMode = false;
-            h.Join(1);
-            h.Game.TitleSelection = Game1.TitleOptions.Tutorial;
-            h.Press(0, GameHarness.Pad.A);
-            h.Press(0, GameHarness.Pad.Down);
-            h.Press(0, GameHarness.Pad.A);
+            OpenTutorial(true);
             Assert.Equal(Game1.GameState.TutorialAdvanced, h.Game.gameState);
             GameLogic logic = h.Logic;
             Miner miner = logic.Players[0];
             Assert.Null(logic.BaseCamp);
             Assert.True(logic.Signs.Count >= 7);
             Assert.Equal(5, miner.EquipmentCounts[(int)Item.Items.Cutter]);
+            Assert.NotEmpty(logic.Monsters);
             h.Frames(5);
             Assert.True(miner.OnGround);
             Assert.False(h.Game.GameOver);
