@@ -33,6 +33,17 @@ namespace Diggers.Tests
             h.Press(0, GameHarness.Pad.A);
         }
 
+        /// <summary>The dwarf reaches a tutorial's end at (x, y), which finishes it; Start then leaves for the given screen.</summary>
+        private void Finish(Miner miner, float x, float y, Game1.GameState after)
+        {
+            h.Place(miner, x, y);
+            h.Frames(2);
+            Assert.True(h.Game.GameOver);
+            Assert.Equal("Tutorial finished", h.Field<string>("victoryText"));
+            h.Press(0, GameHarness.Pad.Start);
+            Assert.Equal(after, h.Game.gameState);
+        }
+
         [Fact]
         public void TheIdolIsCarriedDroppedOnDeathAndWinsAtTheBase()
         {
@@ -178,12 +189,7 @@ namespace Diggers.Tests
             h.Frames(2);
             Assert.StartsWith("Cheat codes", logic.Signs[5].Text);
 
-            h.Place(miner, 69.5f * Game1.TileSize, 18 * Game1.TileSize);
-            h.Frames(2);
-            Assert.True(h.Game.GameOver);
-            Assert.Equal("Tutorial finished", h.Field<string>("victoryText"));
-            h.Press(0, GameHarness.Pad.Start);
-            Assert.Equal(Game1.GameState.BuyScreen, h.Game.gameState);
+            Finish(miner, 69.5f * Game1.TileSize, 18 * Game1.TileSize, Game1.GameState.BuyScreen);
         }
 
         [Fact]
@@ -222,12 +228,7 @@ namespace Diggers.Tests
             Assert.True(miner.OnGround);
             Assert.False(h.Game.GameOver);
 
-            h.Place(miner, 42.5f * Game1.TileSize, 31);
-            h.Frames(2);
-            Assert.True(h.Game.GameOver);
-            Assert.Equal("Tutorial finished", h.Field<string>("victoryText"));
-            h.Press(0, GameHarness.Pad.Start);
-            Assert.Equal(Game1.GameState.TitleScreen, h.Game.gameState);
+            Finish(miner, 42.5f * Game1.TileSize, 31, Game1.GameState.TitleScreen);
         }
 
         [Fact]
