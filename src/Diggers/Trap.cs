@@ -21,13 +21,12 @@ namespace Diggers
             this.PlacedBy = playerId;
             this.OwnedBy = teamId;
             this.VisibleTo = new List<int>() { teamId };
+            this.DeploymentTime = 45;
             this.DeploymentCountdown = DeploymentTime;
             ObjColor = new Color(0.5f, 0.5f, 0.5f, 0.5f);
             this.Position = position;
             this.Position.X = (GetXTile() + 0.5f) * Game1.TileSize;
             this.Position.Y = (GetYTile() + 1) * Game1.TileSize;
-
-            this.DeploymentTime = 45;
         }
 
         public virtual bool OnTile(int xTile, int yTile)
