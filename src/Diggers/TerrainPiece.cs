@@ -7,6 +7,10 @@ namespace Diggers
 {
     partial class TerrainPiece
     {
+        public static int Size = 8;
+
+        public static int NumberChoices = 39;
+
         public List<List<int>> Dirt;
         public List<Treasure> Treasures;
 
