@@ -12,23 +12,23 @@ namespace Diggers
             Dirt = new List<List<int>>();
             int pieceType = random.Next(NumberChoices);
 
-            int Dug = 1;
-            int Dirt6 = 2;
-            int NotExist = 0;
+            int dirt = 1;
+            int rock = 2;
+            int none = 0;
 
             switch (pieceType)
             {
                 case 0:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, Dug, Dirt6 });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, rock, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, rock, dirt, dirt, rock });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -39,14 +39,14 @@ namespace Diggers
                 case 1:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dirt6, Dirt6, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dirt6, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dirt6, Dug, Dug, Dirt6 });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, rock, rock, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, rock, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { rock, none, none, none, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, rock, dirt, dirt, rock });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -57,14 +57,14 @@ namespace Diggers
                 case 2:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dirt6, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dirt6, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, Dug, Dug, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dirt6, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, rock, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, rock, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, none, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { none, none, none, dirt, dirt, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { none, none, rock, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -75,14 +75,14 @@ namespace Diggers
                 case 3:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, Dirt6, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, none, none, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, dirt, dirt, rock, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -93,14 +93,14 @@ namespace Diggers
                 case 4:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, Dirt6, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dirt6, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, Dug, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dirt6 });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, rock, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { none, none, none, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, rock, none, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { rock, none, none, none, dirt, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, dirt, rock });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -111,14 +111,14 @@ namespace Diggers
                 case 5:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, NotExist, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, NotExist, NotExist, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dirt6, Dug, Dug, NotExist });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, none, dirt, rock });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, rock, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, none, none, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, rock, dirt, dirt, none });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -129,14 +129,14 @@ namespace Diggers
                 case 6:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dug, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dirt6, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, dirt, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, rock, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -148,14 +148,14 @@ namespace Diggers
                 case 7:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dirt6, Dug, Dug });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { rock, none, none, none, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, none, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, none, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, rock, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -166,14 +166,14 @@ namespace Diggers
                 case 8:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, NotExist, NotExist, NotExist, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dirt6, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, none, none, none, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, rock, none, none, none, none });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, none, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -184,14 +184,14 @@ namespace Diggers
                 case 9:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dirt6, Dug, Dirt6, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, NotExist, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dug, Dirt6, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, none, rock, dirt, rock, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, none, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, dirt, rock, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -202,14 +202,14 @@ namespace Diggers
                 case 10:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, NotExist, NotExist, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dug, NotExist, NotExist, NotExist, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, NotExist, NotExist, NotExist, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, NotExist, NotExist, Dirt6, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dug, NotExist });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, none, none, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { none, none, dirt, none, none, none, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, none, none, none, dirt, none });
+                        Dirt.Add(new List<int>() { rock, none, none, none, none, none, rock, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, dirt, dirt, none });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -220,14 +220,14 @@ namespace Diggers
                 case 11:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dirt6, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, NotExist, NotExist, NotExist, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, NotExist, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, NotExist, Dug, NotExist, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dug });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, rock, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, none, none, none, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, none, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, none, dirt, none, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, none, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -238,14 +238,14 @@ namespace Diggers
                 case 12:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dirt6, Dug, Dug, NotExist, NotExist, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dirt6, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, NotExist, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, Dirt6, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, Dug, Dug, Dug, Dirt6 });
+                        Dirt.Add(new List<int>() { dirt, none, rock, dirt, dirt, none, none, rock });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, rock, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, none, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, rock, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, none, dirt, dirt, dirt, rock });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -256,14 +256,14 @@ namespace Diggers
                 case 13:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dirt6 });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, none, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, none, none, rock });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -274,14 +274,14 @@ namespace Diggers
                 case 14:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dirt6, Dug, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dug, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, Dirt6, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, NotExist, NotExist, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, rock, dirt, none });
+                        Dirt.Add(new List<int>() { none, none, dirt, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { none, none, none, rock, none, none, none, none });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, rock, none, none, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -292,14 +292,14 @@ namespace Diggers
                 case 15:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, NotExist, NotExist, NotExist, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, none, none, none, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, none, none });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -310,14 +310,14 @@ namespace Diggers
                 case 16:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, NotExist, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dirt6, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, none, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, dirt, rock, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -328,14 +328,14 @@ namespace Diggers
                 case 17:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dirt6, Dirt6, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dirt6, Dug, Dug, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, rock, rock, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { none, none, rock, dirt, dirt, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -346,14 +346,14 @@ namespace Diggers
                 case 18:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, NotExist, NotExist, NotExist });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, rock, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, none, none, none });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -364,14 +364,14 @@ namespace Diggers
                 case 19:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -382,14 +382,14 @@ namespace Diggers
                 case 20:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -400,14 +400,14 @@ namespace Diggers
                 case 21:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -418,14 +418,14 @@ namespace Diggers
                 case 22:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -436,14 +436,14 @@ namespace Diggers
                 case 23:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -454,14 +454,14 @@ namespace Diggers
                 case 24:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dirt6, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, rock, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -472,14 +472,14 @@ namespace Diggers
                 case 25:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { NotExist, Dug, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dirt6, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { none, dirt, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, rock, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -490,14 +490,14 @@ namespace Diggers
                 case 26:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dug, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, dirt, dirt, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -508,14 +508,14 @@ namespace Diggers
                 case 27:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, rock, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -526,14 +526,14 @@ namespace Diggers
                 case 28:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, NotExist, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, none, dirt, none, none });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, none, none, none, none, rock });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -544,14 +544,14 @@ namespace Diggers
                 case 29:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -562,14 +562,14 @@ namespace Diggers
                 case 30:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dug, Dirt6, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, NotExist, Dug, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, NotExist, Dug });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, dirt, rock, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, none, dirt, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, rock, dirt, none, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -580,14 +580,14 @@ namespace Diggers
                 case 31:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dirt6, Dug, NotExist, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, rock, dirt, none, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -598,14 +598,14 @@ namespace Diggers
                 case 32:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, NotExist, NotExist, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dug, Dug, Dirt6, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, none, none, none, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, dirt, dirt, rock, none, none, dirt });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -616,14 +616,14 @@ namespace Diggers
                 case 33:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dirt6, Dug, NotExist, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dirt6 });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, rock, dirt, none, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, rock });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -634,14 +634,14 @@ namespace Diggers
                 case 34:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, NotExist, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, NotExist, NotExist, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, none, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, none, none, none, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, dirt, dirt, dirt, none, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -652,14 +652,14 @@ namespace Diggers
                 case 35:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, Dirt6, Dug, Dug, Dug, Dug, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, NotExist, Dug, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, NotExist, NotExist, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dug, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { NotExist, Dug, Dug, Dug, Dirt6, Dug, Dug, NotExist });
+                        Dirt.Add(new List<int>() { none, none, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, rock, dirt, dirt, dirt, dirt, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, none, dirt, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, none, none, dirt });
+                        Dirt.Add(new List<int>() { none, none, dirt, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { none, dirt, dirt, dirt, rock, dirt, dirt, none });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -670,14 +670,14 @@ namespace Diggers
                 case 36:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dirt6, NotExist, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, Dirt6, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, NotExist, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, NotExist, Dug, Dirt6, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dirt6, Dug, Dug, Dug, Dug, Dug, Dug, Dirt6 });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, rock, none, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, rock, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, none, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, none, dirt, rock, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { rock, dirt, dirt, dirt, dirt, dirt, dirt, rock });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -688,14 +688,14 @@ namespace Diggers
                 case 37:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dirt6, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, NotExist, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, NotExist, Dug, NotExist, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, NotExist, Dug, Dug, Dirt6, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dirt6, Dug, NotExist, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, rock, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { none, none, none, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, none, dirt, none, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, none, dirt, dirt, rock, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, rock, dirt, none, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -706,14 +706,14 @@ namespace Diggers
                 case 38:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, NotExist, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, NotExist, NotExist, NotExist, NotExist, NotExist, Dirt6 });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dug, NotExist, Dug });
-                        Dirt.Add(new List<int>() { NotExist, NotExist, Dirt6, Dug, Dug, Dug, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, NotExist, NotExist, Dug, Dug, Dug, Dug, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, Dug, Dug, Dug, Dirt6, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dug, NotExist, NotExist, NotExist, NotExist, NotExist, NotExist });
-                        Dirt.Add(new List<int>() { Dug, Dirt6, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, none, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, rock, none, none, none, none, none, rock });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, dirt, none, dirt });
+                        Dirt.Add(new List<int>() { none, none, rock, dirt, dirt, dirt, none, none });
+                        Dirt.Add(new List<int>() { dirt, none, none, dirt, dirt, dirt, dirt, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, dirt, dirt, dirt, rock, none });
+                        Dirt.Add(new List<int>() { dirt, dirt, none, none, none, none, none, none });
+                        Dirt.Add(new List<int>() { dirt, rock, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
@@ -724,14 +724,14 @@ namespace Diggers
                 case 39:
                     {
                         Dirt = new List<List<int>>();
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
-                        Dirt.Add(new List<int>() { Dug, Dug, Dug, Dug, Dug, Dug, Dug, Dug });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
+                        Dirt.Add(new List<int>() { dirt, dirt, dirt, dirt, dirt, dirt, dirt, dirt });
 
                         if (gameMode == GameOptions.GameModes.Treasure || gameMode == GameOptions.GameModes.Sandbox)
                         {
