@@ -611,7 +611,7 @@ namespace Diggers
 
         #region Gamepad Input
 
-        #region Gata Title Update
+        #region Title Update
         /// <summary>
         /// Updates the title screen
         /// </summary>
@@ -1190,25 +1190,25 @@ namespace Diggers
                     if (gamePad.IsButtonDown(Buttons.LeftTrigger) && gamePad.IsButtonDown(Buttons.RightTrigger))
                     {
                         bool newArrow = false;
-                        Buttons temp = Buttons.A;
+                        Buttons arrow = Buttons.A;
                         if (gamePad.IsButtonUp(Buttons.DPadDown) && previousPad.IsButtonDown(Buttons.DPadDown))
                         {
-                            temp = Buttons.DPadDown;
+                            arrow = Buttons.DPadDown;
                             newArrow = true;
                         }
                         else if (gamePad.IsButtonUp(Buttons.DPadUp) && previousPad.IsButtonDown(Buttons.DPadUp))
                         {
-                            temp = Buttons.DPadUp;
+                            arrow = Buttons.DPadUp;
                             newArrow = true;
                         }
                         else if (gamePad.IsButtonUp(Buttons.DPadRight) && previousPad.IsButtonDown(Buttons.DPadRight))
                         {
-                            temp = Buttons.DPadRight;
+                            arrow = Buttons.DPadRight;
                             newArrow = true;
                         }
                         else if (gamePad.IsButtonUp(Buttons.DPadLeft) && previousPad.IsButtonDown(Buttons.DPadLeft))
                         {
-                            temp = Buttons.DPadLeft;
+                            arrow = Buttons.DPadLeft;
                             newArrow = true;
                         }
                         if (newArrow)
@@ -1217,7 +1217,7 @@ namespace Diggers
                             LastFiveButtons[i, 3] = LastFiveButtons[i, 2];
                             LastFiveButtons[i, 2] = LastFiveButtons[i, 1];
                             LastFiveButtons[i, 1] = LastFiveButtons[i, 0];
-                            LastFiveButtons[i, 0] = temp;
+                            LastFiveButtons[i, 0] = arrow;
                             if (LastFiveButtons[i, 4] == Buttons.DPadUp && LastFiveButtons[i, 3] == Buttons.DPadDown && LastFiveButtons[i, 2] == Buttons.DPadUp
                                 && LastFiveButtons[i, 1] == Buttons.DPadUp && LastFiveButtons[i, 0] == Buttons.DPadDown)
                             {
@@ -1615,8 +1615,8 @@ namespace Diggers
                     #region Player Names
                     if (gameOptions.Players[0])//Top Left
                     {
-                        string poop = Miner.GetPlayerColorString(gameOptions.Teams[0]);
-                        UiPainter.DrawBorderedText(spriteBatch, font, poop + " Team. Press X to switch teams", new Vector2(128, 72), .6f);
+                        string teamColor = Miner.GetPlayerColorString(gameOptions.Teams[0]);
+                        UiPainter.DrawBorderedText(spriteBatch, font, teamColor + " Team. Press X to switch teams", new Vector2(128, 72), .6f);
                     }
                     else
                     {
@@ -1624,8 +1624,8 @@ namespace Diggers
                     }
                     if (gameOptions.Players[1])//Top Right
                     {
-                        string poop = Miner.GetPlayerColorString(gameOptions.Teams[1]);
-                        UiPainter.DrawBorderedText(spriteBatch, font, poop + " Team. Press X to switch teams", new Vector2(800, 72), .6f);
+                        string teamColor = Miner.GetPlayerColorString(gameOptions.Teams[1]);
+                        UiPainter.DrawBorderedText(spriteBatch, font, teamColor + " Team. Press X to switch teams", new Vector2(800, 72), .6f);
                     }
                     else
                     {
@@ -1633,8 +1633,8 @@ namespace Diggers
                     }
                     if (gameOptions.Players[2])//Bottom Left
                     {
-                        string poop = Miner.GetPlayerColorString(gameOptions.Teams[2]);
-                        UiPainter.DrawBorderedText(spriteBatch, font, poop + " Team. Press X to switch teams", new Vector2(128, 620), .6f);
+                        string teamColor = Miner.GetPlayerColorString(gameOptions.Teams[2]);
+                        UiPainter.DrawBorderedText(spriteBatch, font, teamColor + " Team. Press X to switch teams", new Vector2(128, 620), .6f);
                     }
                     else
                     {
@@ -1642,8 +1642,8 @@ namespace Diggers
                     }
                     if (gameOptions.Players[3])//Bottom Right
                     {
-                        string poop = Miner.GetPlayerColorString(gameOptions.Teams[3]);
-                        UiPainter.DrawBorderedText(spriteBatch, font, poop + " Team. Press X to switch teams", new Vector2(800, 620), .6f);
+                        string teamColor = Miner.GetPlayerColorString(gameOptions.Teams[3]);
+                        UiPainter.DrawBorderedText(spriteBatch, font, teamColor + " Team. Press X to switch teams", new Vector2(800, 620), .6f);
                     }
                     else
                     {
@@ -1668,46 +1668,46 @@ namespace Diggers
                     }
                     else if (CurrentMenu == MenuState.NewGame)
                     {
-                        Vector2 a = Vector2.Zero;
-                        string b = "";
+                        Vector2 offsetWord = Vector2.Zero;
+                        string optionText = "";
                         for (int i = 0; i < NewGameOptionStrings.Length; i++)
                         {
                             switch(i)
                             {
                                 case 0:
-                                    b = NewGameOptionStrings[i];
+                                    optionText = NewGameOptionStrings[i];
                                     break;
                                 case 1:
-                                    b = NewGameOptionStrings[i] + " " + GameModeStrings[(int)gameOptions.GameMode];
+                                    optionText = NewGameOptionStrings[i] + " " + GameModeStrings[(int)gameOptions.GameMode];
                                     break;
                                 case 2:
-                                    b = NewGameOptionStrings[i] + " " + GameModifierStrings[(int)gameOptions.GameModifier];
+                                    optionText = NewGameOptionStrings[i] + " " + GameModifierStrings[(int)gameOptions.GameModifier];
                                     break;
                                 case 3:
-                                    b = NewGameOptionStrings[i] + " " + GameSizeStrings[(int)gameOptions.GameSize];
+                                    optionText = NewGameOptionStrings[i] + " " + GameSizeStrings[(int)gameOptions.GameSize];
                                     break;
                                 case 4:
-                                    b = NewGameOptionStrings[i];
+                                    optionText = NewGameOptionStrings[i];
                                     break;
                             }
-                            a = font.MeasureString(b) / 2;
+                            offsetWord = font.MeasureString(optionText) / 2;
 
-                            spriteBatch.DrawString(font, b, new Vector2(750, 250 + 50 * i), i == (int)NewGameSelection ? Color.Gold : Color.Black,
-                                0, a, i == (int)NewGameSelection ? 1.2f : 1f, SpriteEffects.None, 0.9f);
+                            spriteBatch.DrawString(font, optionText, new Vector2(750, 250 + 50 * i), i == (int)NewGameSelection ? Color.Gold : Color.Black,
+                                0, offsetWord, i == (int)NewGameSelection ? 1.2f : 1f, SpriteEffects.None, 0.9f);
                             if (i == (int)NewGameOptions.GameMode || i == (int)NewGameOptions.GameModifier || i == (int)NewGameOptions.GameSize)
                             {
                                 //points to possible choices
                                 int offset = i == (int)NewGameSelection ? 50 : 10;
-                                spriteBatch.Draw(LoadedSprites[(int)SpriteNames.TitleArrow], new Vector2(750 + (float)Math.Round(a.X) + offset, 229 + 50 * i), null, i == (int)NewGameSelection ? Color.Gray : Color.White,
+                                spriteBatch.Draw(LoadedSprites[(int)SpriteNames.TitleArrow], new Vector2(750 + (float)Math.Round(offsetWord.X) + offset, 229 + 50 * i), null, i == (int)NewGameSelection ? Color.Gray : Color.White,
                                     0, Vector2.Zero, 1, SpriteEffects.None, 0.91f);//Right Arrow
-                                spriteBatch.Draw(LoadedSprites[(int)SpriteNames.TitleArrow], new Vector2(750 - (float)Math.Round(a.X) - offset - 30, 229 + 50 * i), null, i == (int)NewGameSelection ? Color.Gray : Color.White,
+                                spriteBatch.Draw(LoadedSprites[(int)SpriteNames.TitleArrow], new Vector2(750 - (float)Math.Round(offsetWord.X) - offset - 30, 229 + 50 * i), null, i == (int)NewGameSelection ? Color.Gray : Color.White,
                                     0, Vector2.Zero, 1, SpriteEffects.FlipHorizontally, 0.91f);//Left Arrow
                             }
                         }
                         if (NewGameSelection == NewGameOptions.GameMode)
                         {
-                            a = font.MeasureString(GameModesHelp[(int)gameOptions.GameMode]) / 2;
-                            spriteBatch.DrawString(font, GameModesHelp[(int)gameOptions.GameMode], new Vector2(725, 530), Color.Black, 0, a, 1f, SpriteEffects.None, 0.9f);
+                            offsetWord = font.MeasureString(GameModesHelp[(int)gameOptions.GameMode]) / 2;
+                            spriteBatch.DrawString(font, GameModesHelp[(int)gameOptions.GameMode], new Vector2(725, 530), Color.Black, 0, offsetWord, 1f, SpriteEffects.None, 0.9f);
                             if (Guide.IsTrialMode && gameOptions.GameMode != GameOptions.GameModes.Treasure)
                             {
                                 spriteBatch.DrawString(font, "Purchase full version to unlock.", new Vector2(465, 570), Color.Black, 0, Vector2.Zero, 1f, SpriteEffects.None, 0.9f);
@@ -1716,8 +1716,8 @@ namespace Diggers
                         }
                         if (NewGameSelection == NewGameOptions.GameModifier)
                         {
-                            a = font.MeasureString(GameModifiersHelp[(int)gameOptions.GameModifier]) / 2;
-                            spriteBatch.DrawString(font, GameModifiersHelp[(int)gameOptions.GameModifier], new Vector2(725, 530), Color.Black, 0, a, 1f, SpriteEffects.None, 0.9f);
+                            offsetWord = font.MeasureString(GameModifiersHelp[(int)gameOptions.GameModifier]) / 2;
+                            spriteBatch.DrawString(font, GameModifiersHelp[(int)gameOptions.GameModifier], new Vector2(725, 530), Color.Black, 0, offsetWord, 1f, SpriteEffects.None, 0.9f);
                             if (Guide.IsTrialMode && gameOptions.GameModifier != GameOptions.GameModifiers.None)
                             {
                                 spriteBatch.DrawString(font, "Purchase full version to unlock.", new Vector2(465, 570), Color.Black, 0, Vector2.Zero, 1f, SpriteEffects.None, 0.9f);
@@ -1739,20 +1739,20 @@ namespace Diggers
                         for (int i = 0; i < MenuAudioStrings.Length; i++)
                         {
                             Vector2 offsetWord = font.MeasureString(MenuAudioStrings[i]) / 2;
-                            string holyWeed;
+                            string volumeText;
                             switch (i)
                             {
                                 case 0:
-                                    holyWeed = ": " + MusicAdjustment;
+                                    volumeText = ": " + MusicAdjustment;
                                     break;
                                 case 1:
-                                    holyWeed = ": " + SoundAdjustment;
+                                    volumeText = ": " + SoundAdjustment;
                                     break;
                                 default:
-                                    holyWeed = "";
+                                    volumeText = "";
                                     break;
                             }
-                            spriteBatch.DrawString(font, MenuAudioStrings[i] + holyWeed, new Vector2(750, 250 + 50 * i), i == (int)MenuAudioSelection ? Color.Gold : Color.Black,
+                            spriteBatch.DrawString(font, MenuAudioStrings[i] + volumeText, new Vector2(750, 250 + 50 * i), i == (int)MenuAudioSelection ? Color.Gold : Color.Black,
                                 0, offsetWord, i == (int)MenuAudioSelection ? 1.2f : 1f, SpriteEffects.None, 0.9f);
                         }
                     }
@@ -1819,7 +1819,7 @@ namespace Diggers
 
                     bool smallView = gameLogic.gameOptions.GameMode == GameOptions.GameModes.TutorialBasic || gameLogic.gameOptions.GameMode == GameOptions.GameModes.TutorialAdvanced;
 
-                    int ParentFuckers = smallView ? 1 : playerViewports.Count;
+                    int numViewports = smallView ? 1 : playerViewports.Count;
 
                     #region AllPainters
                     MinerPainter.Draw(spriteBatch, LoadedSprites, gameLogic.Players, player, playerViewports[iteration], iteration, smallView, GraphicsDevice, gameLogic.gameOptions);
@@ -1845,12 +1845,12 @@ namespace Diggers
                     {
                         if (item is Drill)
                         {
-                            int homePlz = (int)gameTime.TotalGameTime.Ticks % 180;
-                            if (homePlz < 0)
+                            int timer = (int)gameTime.TotalGameTime.Ticks % 180;
+                            if (timer < 0)
                             {
-                                homePlz += 180;
+                                timer += 180;
                             }
-                            ObjectPainter.DrawObject(spriteBatch, LoadedSprites, item, player, playerViewports[iteration], iteration, smallView, false, false, 1f, homePlz, gameLogic.gameOptions);
+                            ObjectPainter.DrawObject(spriteBatch, LoadedSprites, item, player, playerViewports[iteration], iteration, smallView, false, false, 1f, timer, gameLogic.gameOptions);
                         }
                         else
                         {
@@ -1940,48 +1940,48 @@ namespace Diggers
                     #region Pause Screen
                     if (PauseState != PauseStates.Unpaused)
                     {
-                        UiPainter.DrawPauseMenu(spriteBatch, font, PauseSelectionIndex, iteration, ParentFuckers, Disconnected,
+                        UiPainter.DrawPauseMenu(spriteBatch, font, PauseSelectionIndex, iteration, numViewports, Disconnected,
                             PausedPlayerIndex, PauseState, PausedPlayerIndex == player.GamePadIndex, PauseAudioSelectionIndex, PausedQuitSelectionIndex);
                     }
                     #endregion
 
                     #region EquipmentPrintAndRemove
-                    UiPainter.DrawHealth(spriteBatch, LoadedSprites, player, iteration, ParentFuckers);
+                    UiPainter.DrawHealth(spriteBatch, LoadedSprites, player, iteration, numViewports);
 
                     if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.Treasure || gameLogic.gameOptions.GameMode == GameOptions.GameModes.TutorialBasic || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Sandbox)
                     {
-                        UiPainter.DrawGold(spriteBatch, gameLogic.BaseCamp, player, font, iteration, ParentFuckers);
+                        UiPainter.DrawGold(spriteBatch, gameLogic.BaseCamp, player, font, iteration, numViewports);
                     }
 
                     if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.Arena || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Coliseum)
                     {
-                        UiPainter.DrawKills(spriteBatch, gameLogic.BaseCamp, player, font, iteration, ParentFuckers);
+                        UiPainter.DrawKills(spriteBatch, gameLogic.BaseCamp, player, font, iteration, numViewports);
                     }
 
                     if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.Treasure || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Arena || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Coliseum)
                     {
                         int seconds = Math.Max(0, (300 - gameTicks / 60) % 60);
-                        string stupidChar = Math.Max(0, (300 - gameTicks / 60) / 60).ToString() + ":";
+                        string timeLeft = Math.Max(0, (300 - gameTicks / 60) / 60).ToString() + ":";
                         if (seconds < 10)
                         {
-                            stupidChar += "0" + seconds;
+                            timeLeft += "0" + seconds;
                         }
                         else
                         {
-                            stupidChar += seconds;
+                            timeLeft += seconds;
                         }
-                        UiPainter.DrawTimer(spriteBatch, stupidChar, font, iteration, ParentFuckers);
+                        UiPainter.DrawTimer(spriteBatch, timeLeft, font, iteration, numViewports);
                     }
 
-                    UiPainter.DrawItemSelection(spriteBatch, LoadedSprites, player, font, iteration, ParentFuckers);
+                    UiPainter.DrawItemSelection(spriteBatch, LoadedSprites, player, font, iteration, numViewports);
 
-                    UiPainter.DrawViewportBorders(spriteBatch, LoadedSprites, playerViewports[iteration], iteration, ParentFuckers);
+                    UiPainter.DrawViewportBorders(spriteBatch, LoadedSprites, playerViewports[iteration], iteration, numViewports);
                     #endregion
 
                     #region VictoryText
                     if (GameOver)
                     {
-                        UiPainter.DrawVictoryText(spriteBatch, font, victoryText, iteration, player, ParentFuckers, gameLogic.gameOptions.Players);
+                        UiPainter.DrawVictoryText(spriteBatch, font, victoryText, iteration, player, numViewports, gameLogic.gameOptions.Players);
                     }
                     #endregion
 
