@@ -496,7 +496,7 @@ namespace Diggers
             gameLogic = new GameLogic();
 
             gameLogic.SetupGame(gameOptions, Guide.IsTrialMode);
-            gameLogic.BaseCamp = new Base(new Vector2(320, (float)Map.NumSkyRows * TileSize),
+            gameLogic.BaseCamp = new Base(new Vector2(320, Map.NumSkyRows * TileSize),
                 LoadedSprites[(int)SpriteNames.Camp], (int)SpriteNames.Camp);
 
 
@@ -1409,8 +1409,7 @@ namespace Diggers
                             if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.Arena || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Coliseum)
                             {
                                 List<int> teamPoints = gameLogic.BaseCamp.TeamPoints;
-                                int temp = player.TeamId;
-                                teamPoints[temp] = teamPoints[temp] - 1;
+                                teamPoints[player.TeamId] = teamPoints[player.TeamId] - 1;
                                 gameLogic.Texts[player.PlayerId].Displayed = true;
                                 gameLogic.Texts[player.PlayerId].Value = "    -1\nSuicide";
                                 gameLogic.Texts[player.PlayerId].CurrentTime = TempBody.MaxTime / 3;
@@ -1443,14 +1442,13 @@ namespace Diggers
                         }
                         if (gamePad.IsButtonDown(Buttons.Y) && player.PressButtonAndUseItem(joystickMoved, (int)Miner.ItemName.AleTrap, gameTicks))
                         {
-                            int temp = player.SelectedItem;
                             if (previousPad.IsButtonUp(Buttons.Y) && player.UseItem(gameLogic.AddBody, player.SelectedItem))
                             {
-                                if (temp == (int)Miner.ItemName.Drill)
+                                if (player.SelectedItem == (int)Miner.ItemName.Drill)
                                 {
                                     gameLogic.CutRopes(player.BoundingBox);
                                 }
-                                else if (temp == (int)Miner.ItemName.SpikeTrap)
+                                else if (player.SelectedItem == (int)Miner.ItemName.SpikeTrap)
                                 {
                                     if (player.Health < player.MaxHealth)
                                     {
@@ -1485,7 +1483,7 @@ namespace Diggers
                         {
                             if (player.CooldownTimer == -1 && (gamePad.IsButtonDown(Buttons.LeftTrigger) || gamePad.IsButtonDown(Buttons.RightTrigger)) && gameLogic.Monsters.Count < 120)
                             {
-                                CaveCrab crab = new CaveCrab(new Vector2((player.GetXTile() + .5f) * TileSize, (float)(player.GetYTile() + 1) * TileSize), gameLogic.RandGen.Next(20));
+                                CaveCrab crab = new CaveCrab(new Vector2((player.GetXTile() + .5f) * TileSize, (player.GetYTile() + 1) * TileSize), gameLogic.RandGen.Next(20));
                                 if (gameLogic.TileIsEmpty(player.GetYTile() + 1, player.GetXTile()))
                                 {
                                     crab.Position.Y += TileSize;
@@ -1605,8 +1603,7 @@ namespace Diggers
 
                 if (titleSeconds > 0)
                 {
-                    Color temp = new Color(titleSeconds / 60f, titleSeconds / 60f, titleSeconds / 60f);
-                    spriteBatch.Draw(LoadedSprites[(int)SpriteNames.SplashScreen], Vector2.Zero, temp);
+                    spriteBatch.Draw(LoadedSprites[(int)SpriteNames.SplashScreen], Vector2.Zero, new Color(titleSeconds / 60f, titleSeconds / 60f, titleSeconds / 60f));
                     titleSeconds--;
                 }
                 else
@@ -2714,7 +2711,7 @@ namespace Diggers
                             }
                         }
                         bool almostOneLife = false;
-                        if ((int)gameLogic.gameOptions.GameMode <= (int)GameOptions.GameModes.Treasure
+                        if (gameLogic.gameOptions.GameMode <= GameOptions.GameModes.Treasure
                             || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Coliseum)
                         {
                             if (gameLogic.gameOptions.GameModifier == GameOptions.GameModifiers.OneLife)
@@ -2773,24 +2770,24 @@ namespace Diggers
                             }
                             GameOver = teamsLeft.Count == 0;
                         }
-                        if ((int)gameLogic.gameOptions.GameMode <= (int)GameOptions.GameModes.Treasure)
+                        if (gameLogic.gameOptions.GameMode <= GameOptions.GameModes.Treasure)
                         {
                             if (gameTicks >= 18000 || almostOneLife)
                             {
                                 GameOver = true;
                             }
                         }
-                        else if ((int)gameLogic.gameOptions.GameMode == (int)GameOptions.GameModes.IdolRush
+                        else if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.IdolRush
                             && gameLogic.Idol.CarryState != GoldenIdol.CarryStates.Dropped
                             && gameLogic.Idol.BoundingBox.Intersects(gameLogic.BaseCamp.BoundingBox))
                         {
                             GameOver = true;
                         }
-                        else if ((int)gameLogic.gameOptions.GameMode == (int)GameOptions.GameModes.TutorialBasic && gameLogic.Players[0].Position.Y >= 17.95 * TileSize)
+                        else if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.TutorialBasic && gameLogic.Players[0].Position.Y >= 17.95 * TileSize)
                         {
                             GameOver = true;
                         }
-                        else if ((int)gameLogic.gameOptions.GameMode == (int)GameOptions.GameModes.TutorialAdvanced && gameLogic.Players[0].Position.Y <= TileSize)
+                        else if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.TutorialAdvanced && gameLogic.Players[0].Position.Y <= TileSize)
                         {
                             GameOver = true;
                         }
@@ -2802,7 +2799,7 @@ namespace Diggers
                     }
                     else if (victoryText == "")
                     {
-                        if ((int)gameLogic.gameOptions.GameMode <= (int)GameOptions.GameModes.Treasure
+                        if (gameLogic.gameOptions.GameMode <= GameOptions.GameModes.Treasure
                             || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Arena
                             || gameLogic.gameOptions.GameMode == GameOptions.GameModes.Coliseum)
                         {
@@ -2847,7 +2844,7 @@ namespace Diggers
                                 victoryText = Miner.GetPlayerColorString(team - 1) + " Team Wins!";
                             }
                         }
-                        else if ((int)gameLogic.gameOptions.GameMode == (int)GameOptions.GameModes.IdolRush)
+                        else if (gameLogic.gameOptions.GameMode == GameOptions.GameModes.IdolRush)
                         {
                             if (gameLogic.Idol.CarryState > GoldenIdol.CarryStates.PlayerFour)
                             {
@@ -2883,10 +2880,9 @@ namespace Diggers
                 }
             }
             }
-            catch (Exception i)
+            catch (Exception e)
             {
-                string temp = i.Message;
-                Guide.BeginShowMessageBox("ERROR", temp, new List<string>() {"OKAY"}, 0, MessageBoxIcon.Error, null, null);
+                Guide.BeginShowMessageBox("ERROR", e.Message, new List<string>() {"OKAY"}, 0, MessageBoxIcon.Error, null, null);
             }
             PreviousGamePads = pads;
             base.Update(gameTime);
