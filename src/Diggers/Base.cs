@@ -41,7 +41,7 @@ namespace Diggers
 
 		public void Deposit(Miner player)
 		{
-			TeamPoints[(int)player.TeamId] += player.GetTreasureValue();
+			TeamPoints[player.TeamId] += player.GetTreasureValue();
 			player.Treasures.Clear();
 		}
 	}

@@ -49,10 +49,9 @@ namespace Diggers
 
         public Pair<int, int> GetCenterTile()
         {
-            Pair<int, int> t = new Pair<int, int>((int)(Position.X / Game1.TileSize), (int)((Position.Y - SpriteHeight / 2f) / Game1.TileSize));
-            return t;
+            return new Pair<int, int>((int)(Position.X / Game1.TileSize), (int)((Position.Y - SpriteHeight / 2f) / Game1.TileSize));
         }
-        public List<Pair<int, int>> GetSurroundingTilePositions1(List<List<int>> terrain)
+        public List<Pair<int, int>> GetSurroundingTilePositions(List<List<int>> terrain)
         {
             List<Pair<int, int>> ret = new List<Pair<int, int>>();
             Pair<int, int> center = GetCenterTile();

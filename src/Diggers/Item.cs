@@ -32,9 +32,8 @@ namespace Diggers
             {
                 itemNum = random.Next(ItemTypes);
             }
-            int itemSpriteNum = Item.GetItemSpriteIndex(itemNum);
             Crate crate = new Crate(new Vector2(tile.X * Game1.TileSize + ((float)Game1.TileSize / 2),
-                tile.Y * Game1.TileSize + ((float)Game1.TileSize)), itemNum);
+                tile.Y * Game1.TileSize + Game1.TileSize), itemNum);
             return crate;
         }
 

@@ -68,18 +68,16 @@ namespace Diggers
                 if (!(obj is Trap) || (obj as Trap).VisibleTo.Contains(currentPlayer.TeamId) || !(obj as Trap).Deployed)
                 {
 
-                    batch.Draw(sprites[obj.SpriteIndex], obj.Position * currentPlayer.Zoom - playerViewVector, FindRetangle(obj, timer), obj.ObjColor, 0, new Vector2(scale * obj.SpriteWidth / 2, scale * obj.SpriteHeight), scale * currentPlayer.Zoom, spriteEffect, obj.ZDepth);
+                    batch.Draw(sprites[obj.SpriteIndex], obj.Position * currentPlayer.Zoom - playerViewVector, FindRectangle(obj, timer), obj.ObjColor, 0, new Vector2(scale * obj.SpriteWidth / 2, scale * obj.SpriteHeight), scale * currentPlayer.Zoom, spriteEffect, obj.ZDepth);
                 }
             }
         }
 
-        public static Rectangle? FindRetangle(DiggerObject obj, int timer)
+        public static Rectangle? FindRectangle(DiggerObject obj, int timer)
         {
             if (obj is Drill)
             {
-                Rectangle rec = new Rectangle((timer/45) * 24, 0, 24, 24);
-
-                return rec;
+                return new Rectangle((timer/45) * 24, 0, 24, 24);
             }
             else if (obj is FloatingItemSprite && (obj as FloatingItemSprite).SpriteIndex == 10)
             {
