@@ -12,7 +12,7 @@ namespace Diggers
             Used = false;
             Solid = false;
             HideAsWall = false;
-            SpriteIndex = 25;
+            SpriteIndex = (int)Game1.SpriteNames.AleTrap;
             ZDepth = 0.47f;
             SpriteWidth = 32;
             SpriteHeight = 32;

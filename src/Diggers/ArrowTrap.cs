@@ -21,7 +21,7 @@ namespace Diggers
             FacingLeft = facingLeft;
             Solid = true;
             HideAsWall = true;
-            SpriteIndex = facingLeft ? 20 : 21;
+            SpriteIndex = facingLeft ? (int)Game1.SpriteNames.ArrowTrapLeft : (int)Game1.SpriteNames.ArrowTrapRight;
             ZDepth = .5f;
             SpriteWidth = 32;
             SpriteHeight = 32;

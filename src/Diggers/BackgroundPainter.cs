@@ -24,7 +24,7 @@ namespace Diggers
             var point = new Vector2(xChangePoint, yChangePoint);
             var newPoint = point - topLeft;
 
-            batch.Draw(sprites[15], newPoint, null,
+            batch.Draw(sprites[(int)Game1.SpriteNames.Sky], newPoint, null,
                 Color.White, 0, Vector2.Zero, currentPlayer.Zoom,
                 SpriteEffects.None, 0);
         }

@@ -32,7 +32,7 @@ namespace Diggers
                 {
                     logic.Terrain[GetYTile()][GetXTile() + dir] = 0;
 
-                    Game1.PlaySound(16, .15f);
+                    Game1.PlaySound((int)Game1.SfxName.DigDirt, .15f);
                 }
             }
             if (turnTimer == 0)

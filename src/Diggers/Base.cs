@@ -18,7 +18,7 @@ namespace Diggers
 		{
 			this.ObjColor = Color.White;
 			this.Position = position;
-			this.SpriteIndex = 3;
+			this.SpriteIndex = (int)Game1.SpriteNames.Camp;
 			this.TeamPoints = new List<int>();
 			for(int i=0; i<4; i++)
 			{

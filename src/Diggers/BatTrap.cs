@@ -8,7 +8,7 @@ namespace Diggers
         {
             this.Solid = true;
             this.HideAsWall = true;
-            this.SpriteIndex = 24;
+            this.SpriteIndex = (int)Game1.SpriteNames.BatTrap;
             this.ZDepth = 0.45f;
             this.SpriteWidth = 32;
             this.SpriteHeight = 32;

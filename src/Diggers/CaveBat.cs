@@ -25,7 +25,7 @@ namespace Diggers
 
             this.Velocity.X = random.Next(2) == 0 ? 1.5f : -1.5f;
             DefaultLeft = Velocity.X < 0;
-            this.SpriteIndex = 5;
+            this.SpriteIndex = (int)Game1.SpriteNames.Monster;
             this.ZDepth = 0.45f;
             this.ObjColor = Color.White;
             this.GoldValue = 150;

@@ -22,7 +22,7 @@ namespace Diggers
             Health = MaxHealth = 1;
             BouncesX = true;
             Velocity.X = (new Random()).Next(2) == 0 ? -1 : 1;
-            SpriteIndex = 5;
+            SpriteIndex = (int)Game1.SpriteNames.Monster;
             ZDepth = .45f + animationOffset / (128000f);
             HurtsMiner = true;
             GoldValue = 25;
@@ -42,7 +42,7 @@ namespace Diggers
                 {
                     logic.Terrain[GetYTile()][GetXTile() + dir] = 0;
 
-                    Game1.PlaySound(16, .15f);
+                    Game1.PlaySound((int)Game1.SfxName.DigDirt, .15f);
                 }
             }
         }

@@ -20,7 +20,7 @@ namespace Diggers
             Health = MaxHealth = 2;
             this.BouncesX = true;
             Velocity.X = new Random().Next(2) == 0 ? -1 : 1;
-            SpriteIndex = 5;
+            SpriteIndex = (int)Game1.SpriteNames.Monster;
             ZDepth = .45f;
             GoldValue = 75;
             HurtsMiner = true;

@@ -18,7 +18,7 @@ namespace Diggers
         {
             Position = position;
             ItemType = itemType;
-            SpriteIndex = 23;
+            SpriteIndex = (int)Game1.SpriteNames.Crate;
             ZDepth = .25f;
             ObjColor = Color.White;
             SpriteWidth = Game1.TileSize;

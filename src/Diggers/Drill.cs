@@ -13,7 +13,7 @@ namespace Diggers
         public Drill(Vector2 position)
         {
             Position = position;
-            SpriteIndex = 10;
+            SpriteIndex = (int)Game1.SpriteNames.Drill;
             ZDepth = .52f;
             ObjColor = Color.White;
             SpriteWidth = 24;

@@ -11,7 +11,7 @@ namespace Diggers
         public GoldenIdol(Vector2 position)
         {
             this.Position = position;
-            this.SpriteIndex = 35;
+            this.SpriteIndex = (int)Game1.SpriteNames.GoldenIdol;
             this.ZDepth = 0.35f;
             this.ObjColor = Color.White;
 			this.SpriteWidth = Game1.TileSize;

@@ -64,25 +64,25 @@ namespace Diggers
         public static int GetItemSpriteIndex(int item)
         {
             if (item == (int)Item.Items.Rope)
-                return 9;
+                return (int)Game1.SpriteNames.RopeSpare;
             else if (item == (int)Item.Items.Drill)
-                return 10;
+                return (int)Game1.SpriteNames.Drill;
             else if (item == (int)Item.Items.Cutter)
-                return 11;
+                return (int)Game1.SpriteNames.RopeCutter;
             else if (item == (int)Item.Items.HealthPack)
-                return 13;
+                return (int)Game1.SpriteNames.HealthPack;
             else if (item == (int)Item.Items.SpikeTrap)
-                return 18;
+                return (int)Game1.SpriteNames.SpikeTrap;
             else if (item == (int)Item.Items.MetalWall)
-                return 19;
+                return (int)Game1.SpriteNames.MetalWall;
             else if (item == (int)Item.Items.ArrowTrap)
-                return 20;
+                return (int)Game1.SpriteNames.ArrowTrapLeft;
             else if (item == (int)Item.Items.BatTrap)
-                return 24;
+                return (int)Game1.SpriteNames.BatTrap;
             else if (item == (int)Item.Items.AleTrap)
-                return 25;
+                return (int)Game1.SpriteNames.AleTrap;
             else if (item == (int)Item.Items.PitTrap)
-                return 26;
+                return (int)Game1.SpriteNames.PitTrap;
             return -1;
         }
 

@@ -14,7 +14,7 @@ namespace Diggers
             VisibleTo.Add(3);
             GravityFree = true;
             Solid = true;
-            SpriteIndex = 19;
+            SpriteIndex = (int)Game1.SpriteNames.MetalWall;
             this.ZDepth = 0.41f;
             this.SpriteWidth = 32;
             this.SpriteHeight = 32;

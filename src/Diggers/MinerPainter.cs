@@ -24,7 +24,7 @@ namespace Diggers
                 angle += Math.PI;
 
             vector.Y -= 14;
-            spriteBatch.Draw(loadedSprites[36], center + cameraPoint + vector,
+            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Radar], center + cameraPoint + vector,
                                                        null,
                                                        arrowColor, (float)angle, offset, currentPlayer.Zoom,
                                                        SpriteEffects.None, arrowColor == Color.Yellow ? 0.76f : 0.75f);
@@ -51,12 +51,12 @@ namespace Diggers
                             var coatColor = miner.ObjColor;
                             coatColor.A = 128;
 
-                            spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                                             new Rectangle?(FindMinerSprite(miner, false)),
                                             faceColor, 0.0f, offset, currentPlayer.Zoom,
                                             SpriteEffects.None, 0.52f + miner.PlayerId / 100f);
 
-                            spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                                            new Rectangle?(FindMinerSprite(miner, true)),
                                            coatColor, 0.0f, offset, currentPlayer.Zoom,
                                            SpriteEffects.None, 0.521f + miner.PlayerId / 100f);
@@ -70,12 +70,12 @@ namespace Diggers
                         color.G = 64;
                         color.R = 64;
 
-                        spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                        spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                            new Rectangle?(FindMinerSprite(miner, false)),
                            color, 0.0f, offset, currentPlayer.Zoom,
                            SpriteEffects.None, 0.5f + miner.PlayerId / 100f);
 
-                        spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                        spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                             new Rectangle?(FindMinerSprite(miner, true)),
                             miner.ObjColor, 0.0f, offset, currentPlayer.Zoom,
                             SpriteEffects.None, 0.501f + miner.PlayerId / 100f);
@@ -84,12 +84,12 @@ namespace Diggers
                     {
                         if (!miner.Flash || (miner.FlashCount >= 20 && miner.FlashCount < 40))
                         {
-                            spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                                 new Rectangle?(FindMinerSprite(miner, false)),
                                 miner.FaceColor, 0.0f, offset, currentPlayer.Zoom,
                                 SpriteEffects.None, 0.5f + miner.PlayerId / 100f);
 
-                            spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                                 new Rectangle?(FindMinerSprite(miner, true)),
                                 miner.ObjColor, 0.0f, offset, currentPlayer.Zoom,
                                 SpriteEffects.None, 0.501f + miner.PlayerId / 100f);
@@ -103,12 +103,12 @@ namespace Diggers
                             faceColor.B = 0;
                             faceColor.G = 0;
 
-                            spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                                 new Rectangle?(FindMinerSprite(miner, false)),
                                 faceColor, 0.0f, offset, currentPlayer.Zoom,
                                 SpriteEffects.None, 0.5f + miner.PlayerId / 100f);
 
-                            spriteBatch.Draw(loadedSprites[0], center + cameraPoint,
+                            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Miner], center + cameraPoint,
                                 new Rectangle?(FindMinerSprite(miner, true)),
                                 objColor, 0.0f, offset, currentPlayer.Zoom,
                                 SpriteEffects.None, 0.501f + miner.PlayerId / 100f);
@@ -133,7 +133,7 @@ namespace Diggers
 
                         if (miner.SwingState == Miner.SwingStates.PickAx)
                         {
-                            sprite = 1;
+                            sprite = (int)Game1.SpriteNames.AxOut;
                             var count = Miner.MiningCooldown - miner.CooldownTimer;
                             freeSpin = miner.FacingLeft ? (float)Math.PI * (90 - (count * 9 / 4f)) / 180f :
                                 (float)Math.PI * (90 + (count * 9 / 4f)) / 180f;
@@ -143,7 +143,7 @@ namespace Diggers
                         {
                             if (Miner.AttackCooldown - miner.CooldownTimer <= 20)
                             {
-                                sprite = 4;
+                                sprite = (int)Game1.SpriteNames.SwordOut;
                                 var count = Miner.AttackCooldown - miner.CooldownTimer + 8;
                                 freeSpin = miner.FacingLeft ? (float)Math.PI * (90 - (count * 9 / 2f)) / 180f :
                                     (float)Math.PI * (90 + (count * 9 / 2f)) / 180f;

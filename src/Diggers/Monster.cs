@@ -24,11 +24,11 @@ namespace Diggers
                 {
                     if (value > 0)
                     {
-                        Game1.PlaySound(17, 0.25f);
+                        Game1.PlaySound((int)Game1.SfxName.MonsterHurt, 0.25f);
                     }
                     else
                     {
-                        Game1.PlaySound(18, 0.5f);
+                        Game1.PlaySound((int)Game1.SfxName.MonsterDeath, 0.5f);
                     }
                 }
                 if (!this.Flash || value > this.health)

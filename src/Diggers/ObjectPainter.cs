@@ -79,7 +79,7 @@ namespace Diggers
             {
                 return new Rectangle((timer/45) * 24, 0, 24, 24);
             }
-            else if (obj is FloatingItemSprite && (obj as FloatingItemSprite).SpriteIndex == 10)
+            else if (obj is FloatingItemSprite && (obj as FloatingItemSprite).SpriteIndex == (int)Game1.SpriteNames.Drill)
             {
 
                 return new Rectangle(0, 0, 24, 24);
@@ -91,7 +91,7 @@ namespace Diggers
         public static void DrawRope(SpriteBatch batch, List<Texture2D> sprites, Rectangle ropeTile, bool topRope, Miner player, Viewport viewport, int viewportIndex, bool isTutorial, GameOptions gameOptions)
         {
             Vector2 playerViewVector = ObjectPainter.GetViewVector(player, viewport, viewportIndex, isTutorial, gameOptions) * player.Zoom - new Vector2(viewport.Width, viewport.Height) / 2;
-            int spriteIndex = topRope ? 7 : 8;
+            int spriteIndex = topRope ? (int)Game1.SpriteNames.RopeTop : (int)Game1.SpriteNames.RopePart;
             int topAdjustment = topRope ? -1 : 0;
             batch.Draw(sprites[spriteIndex], new Vector2(ropeTile.X + topAdjustment, ropeTile.Y) * player.Zoom - playerViewVector,
                 null, Color.White, 0, Vector2.Zero, player.Zoom, SpriteEffects.None, 0.4f);

@@ -18,7 +18,7 @@ namespace Diggers
         {
             Solid = false;
             HideAsWall = true;
-            SpriteIndex = 26;
+            SpriteIndex = (int)Game1.SpriteNames.PitTrap;
             ZDepth = .5f;
             SpriteWidth = 32;
             SpriteHeight = 32;

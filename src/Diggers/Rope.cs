@@ -9,7 +9,7 @@ namespace Diggers
         public Rope(Vector2 position)
         {
             Position = position;
-            SpriteIndex = 7;
+            SpriteIndex = (int)Game1.SpriteNames.RopeTop;
             ZDepth = 0.5f;
             ObjColor = Color.White;
             SpriteWidth = 24;

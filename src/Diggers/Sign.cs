@@ -10,7 +10,7 @@ namespace Diggers
 		{
 			Text = text;
 			this.Position = position;
-            this.SpriteIndex = 45;
+            this.SpriteIndex = (int)Game1.SpriteNames.Sign;
 			this.SpriteHeight = SpriteWidth = 32;
 			this.ZDepth = 0.4f;
             this.ObjColor = Color.White;

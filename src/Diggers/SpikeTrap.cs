@@ -6,7 +6,7 @@ namespace Diggers
     {
         public SpikeTrap(Vector2 position, int teamId, int playerId):base(position, teamId, playerId)
         {
-            SpriteIndex = 18;
+            SpriteIndex = (int)Game1.SpriteNames.SpikeTrap;
             ZDepth = 0.5f;
             SpriteWidth = 32;
             SpriteHeight = 32;

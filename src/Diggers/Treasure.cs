@@ -11,7 +11,7 @@ namespace Diggers
         {
             this.Value = value;
             this.Position = position;
-            this.SpriteIndex = 16;
+            this.SpriteIndex = (int)Game1.SpriteNames.Jewel;
             this.ZDepth = 0.8f + ((float)value % 1000) / 10000;  // like 1 hundreth difference.
             this.ObjColor = value >= 500 ? Color.Red : value >= 200 ? Color.Green : value >= 50 ? Color.Blue : Color.Yellow;
         }

@@ -38,10 +38,10 @@ namespace Diggers
                 left = 2; bottom = 2;
             }
 
-            batch.Draw(sprites[14], Vector2.Zero, null, Color.White, 0, Vector2.Zero, new Vector2(viewport.Width, right), SpriteEffects.None, .95f);
-            batch.Draw(sprites[14], Vector2.Zero, null, Color.White, 0, Vector2.Zero, new Vector2(top, viewport.Height), SpriteEffects.None, .95f);
-            batch.Draw(sprites[14], new Vector2(viewport.Width - left, 0), null, Color.White, 0, Vector2.Zero, new Vector2(left, viewport.Height), SpriteEffects.None, .95f);
-            batch.Draw(sprites[14], new Vector2(0, viewport.Height - bottom), null, Color.White, 0, Vector2.Zero, new Vector2(viewport.Width, bottom), SpriteEffects.None, .95f);
+            batch.Draw(sprites[(int)Game1.SpriteNames.Point], Vector2.Zero, null, Color.White, 0, Vector2.Zero, new Vector2(viewport.Width, right), SpriteEffects.None, .95f);
+            batch.Draw(sprites[(int)Game1.SpriteNames.Point], Vector2.Zero, null, Color.White, 0, Vector2.Zero, new Vector2(top, viewport.Height), SpriteEffects.None, .95f);
+            batch.Draw(sprites[(int)Game1.SpriteNames.Point], new Vector2(viewport.Width - left, 0), null, Color.White, 0, Vector2.Zero, new Vector2(left, viewport.Height), SpriteEffects.None, .95f);
+            batch.Draw(sprites[(int)Game1.SpriteNames.Point], new Vector2(0, viewport.Height - bottom), null, Color.White, 0, Vector2.Zero, new Vector2(viewport.Width, bottom), SpriteEffects.None, .95f);
         }
         public static void DrawHealth(SpriteBatch batch, List<Texture2D> sprites, Miner player, int viewportIndex, int numViewports)
         {
@@ -69,7 +69,7 @@ namespace Diggers
             for (var ii = 0; ii < player.Health; ++ii)
             {
                 var healthColor = player.Health > 3 ? Color.Green : player.Health > 1 ? Color.Yellow : Color.Red;
-                batch.Draw(sprites[6], new Vector2(healthStartX + ii * 25, healthStartY), null, healthColor, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
+                batch.Draw(sprites[(int)Game1.SpriteNames.WhiteBox], new Vector2(healthStartX + ii * 25, healthStartY), null, healthColor, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
             }
         }
         public static void DrawGold(SpriteBatch batch, Base baseCamp, Miner player, SpriteFont font, int viewportIndex, int numViewports)
@@ -147,10 +147,10 @@ namespace Diggers
                     break;
             }
 
-            batch.Draw(sprites[12], new Vector2(goldStartX, goldStartY), null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
+            batch.Draw(sprites[(int)Game1.SpriteNames.ItemBox], new Vector2(goldStartX, goldStartY), null, Color.White, 0, Vector2.Zero, 1, SpriteEffects.None, .9f);
             var spriteIndex = Item.GetItemSpriteIndex(player.SelectedItem);
-            if (spriteIndex == 26)
-                spriteIndex = 51;
+            if (spriteIndex == (int)Game1.SpriteNames.PitTrap)
+                spriteIndex = (int)Game1.SpriteNames.PitTrapIcon;
             if (spriteIndex != -1)
             {
                 var spriteWidth = Item.GetItemSpriteWidth(player.SelectedItem);
