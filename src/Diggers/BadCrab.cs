@@ -35,7 +35,7 @@ namespace Diggers
                     Game1.PlaySound((int)Game1.SfxName.DigDirt, .15f);
                 }
             }
-            if (turnTimer == 0)
+            if (turnTimer <= 0)
             {
                 turnTimer = logic.RandGen.Next(180);
                 Velocity.X *= -1;

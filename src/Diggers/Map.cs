@@ -141,7 +141,7 @@ namespace Diggers
             for (int t = 0; t < Treasures.Count; t++) // Remove treasure from the platform.
             {
                 Treasure c = Treasures[t];
-                if ((c.Position.Y >= NumSkyRows * Game1.TileSize) && c.Position.Y < (NumSkyRows + 1) * Game1.TileSize && c.Position.X >= (7 * Game1.TileSize) && c.Position.X < (13 * Game1.TileSize))
+                if ((c.Position.Y >= NumSkyRows * Game1.TileSize) && c.Position.Y < (NumSkyRows + 1) * Game1.TileSize && c.Position.X >= (6 * Game1.TileSize) && c.Position.X < (14 * Game1.TileSize))
                 {
                     Treasures.RemoveAt(t);
                     t--;

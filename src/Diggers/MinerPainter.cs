@@ -24,7 +24,7 @@ namespace Diggers
                 angle += Math.PI;
 
             vector.Y -= 14;
-            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Radar], center + cameraPoint + vector,
+            spriteBatch.Draw(loadedSprites[(int)Game1.SpriteNames.Radar], center + (cameraPoint + vector) * currentPlayer.Zoom,
                                                        null,
                                                        arrowColor, (float)angle, offset, currentPlayer.Zoom,
                                                        SpriteEffects.None, arrowColor == Color.Yellow ? 0.76f : 0.75f);
@@ -124,7 +124,7 @@ namespace Diggers
 
                         /* Determine Sprite */
                         var sprite = -1;
-                        cameraPoint.Y -= miner.SpriteHeight * miner.Zoom / 2;
+                        cameraPoint.Y -= miner.SpriteHeight * currentPlayer.Zoom / 2;
 
                         /* Determine Sprite Angle */
                         /* Determine Sprite Free Spin Angle */

@@ -24,7 +24,7 @@ namespace Diggers
                 (dirt.Position.Y - 16) * currentPlayer.Zoom <= playerViewVector.Y + viewport.Height)
             {
                 batch.Draw(sprites[dirt.SpriteIndex], dirt.Position * currentPlayer.Zoom - playerViewVector,
-                new Rectangle(dirt.Column * Game1.TileSize / 2, dirt.Row * Game1.TileSize / 2, Game1.TileSize / 2, Game1.TileSize / 2), dirt.ObjColor, 0, new Vector2(scale * Game1.TileSize / 4, scale * Game1.TileSize / 2), scale * currentPlayer.Zoom, 0, dirt.ZDepth);
+                new Rectangle(dirt.Column * Game1.TileSize / 2, dirt.Row * Game1.TileSize / 2, Game1.TileSize / 2, Game1.TileSize / 2), dirt.ObjColor, 0, new Vector2(Game1.TileSize / 4, Game1.TileSize / 2), scale * currentPlayer.Zoom, 0, dirt.ZDepth);
             }
         }
 
@@ -68,7 +68,7 @@ namespace Diggers
                 if (!(obj is Trap) || (obj as Trap).VisibleTo.Contains(currentPlayer.TeamId) || !(obj as Trap).Deployed)
                 {
 
-                    batch.Draw(sprites[obj.SpriteIndex], obj.Position * currentPlayer.Zoom - playerViewVector, FindRectangle(obj, timer), obj.ObjColor, 0, new Vector2(scale * obj.SpriteWidth / 2, scale * obj.SpriteHeight), scale * currentPlayer.Zoom, spriteEffect, obj.ZDepth);
+                    batch.Draw(sprites[obj.SpriteIndex], obj.Position * currentPlayer.Zoom - playerViewVector, FindRectangle(obj, timer), obj.ObjColor, 0, new Vector2(obj.SpriteWidth / 2f, obj.SpriteHeight), scale * currentPlayer.Zoom, spriteEffect, obj.ZDepth);
                 }
             }
         }
@@ -148,7 +148,7 @@ namespace Diggers
                 (text.Position.Y) * currentPlayer.Zoom >= playerViewVector.Y &&
                 (text.Position.Y - 16) * currentPlayer.Zoom <= playerViewVector.Y + viewport.Height)
             {
-                Vector2 cenVector = font.MeasureString("+" + text.Value) / 2;
+                Vector2 cenVector = font.MeasureString(text.Value) / 2;
                 batch.DrawString(font, text.Value, text.Position * currentPlayer.Zoom - playerViewVector, text.ObjColor, 0, cenVector, 0.6f * currentPlayer.Zoom, SpriteEffects.None, text.ZDepth);
 
             }

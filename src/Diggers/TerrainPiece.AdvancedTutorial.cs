@@ -219,7 +219,7 @@ namespace Diggers
                     iDIRT , iROCK , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT,
                     iROCK , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iROCK , iDIRT , iDIRT , iDIRT,
                     iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iDIRT , iROCK,
-                    iDIRT , iDIRT , iDIRT , iDIRT , iDIRT,
+                    iDIRT , iDIRT , iDIRT , iDIRT,
                 });
 
                 dirtRows.Add(new List<int>() {

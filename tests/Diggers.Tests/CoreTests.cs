@@ -34,6 +34,16 @@ namespace Diggers.Tests
             Assert.Equal(4, logic.Texts.Count);
             Assert.All(logic.Players, miner => Assert.True(miner.BoundingBox.Intersects(logic.BaseCamp.BoundingBox)));
             h.Frames(60);
+
+            // No treasure is left in the base platform's bedrock, its first and last columns included.
+            h.Run(() =>
+            {
+                for (int i = 0; i < 100; i++)
+                {
+                    Map map = new Map(new GameOptions(GameOptions.GameModes.Treasure, GameOptions.GameModifiers.None, GameOptions.GameSizes.Cramped), true);
+                    Assert.DoesNotContain(map.Treasures, treasure => map.Dirt[(int)treasure.Position.Y / Game1.TileSize][(int)treasure.Position.X / Game1.TileSize] == (int)Game1.SoilType.Trap);
+                }
+            });
         }
 
         [Fact]
@@ -54,6 +64,24 @@ namespace Diggers.Tests
             h.Frames(60);
             Assert.True(crab.Velocity.X < 0);
             Assert.True(crab.Position.X < 13 * 32 - 12);
+
+            // The boss crab keeps turning even when its turn timer is drawn as zero.
+            int seed = 0;
+            while (new System.Random(seed).Next(180) != 0)
+                seed++;
+            BadCrab boss = new BadCrab(miner.Position - new Vector2(0, 200), 0);
+            int turns = 0;
+            h.Run(() =>
+            {
+                logic.RandGen = new System.Random(seed);
+                for (int frame = 0; frame < 200; frame++)
+                {
+                    float before = boss.Velocity.X;
+                    boss.UpdateMonster(logic);
+                    turns += before == boss.Velocity.X ? 0 : 1;
+                }
+            });
+            Assert.True(turns > 1);
 
             h.Run(() => miner.Position.X = 20);
             h.Stick(0, -1, 0);

@@ -221,6 +221,7 @@ namespace Diggers.Tests
             GameLogic logic = h.Logic;
             Miner miner = logic.Players[0];
             Assert.Null(logic.BaseCamp);
+            Assert.All(logic.Terrain, row => Assert.Equal(logic.Terrain[0].Count, row.Count));
             Assert.True(logic.Signs.Count >= 7);
             Assert.Equal(5, miner.EquipmentCounts[(int)Item.Items.Cutter]);
             Assert.NotEmpty(logic.Monsters);
